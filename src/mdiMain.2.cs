@@ -15,10 +15,8 @@ using System.Net.Http;
 
 using Microsoft.Web.WebView2.Core;
 
-using Microsoft.WindowsAPICodePack.Controls.WindowsPresentationFoundation;
 
 using System.Drawing.Text;
-using handBoard7.types;
 
 namespace handBoard7
 {

@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using System.Dynamic;
 using System.Collections.Generic;
 using System.Management;
-using Renci.SshNet;
 using System.Xml.XPath;
 using LibVLCSharp.Shared;
 using System.Net.Sockets;
@@ -17,13 +16,7 @@ using System.Runtime.Remoting.Contexts;
 using System.Web.UI.WebControls;
 using System.Security.Policy;
 using System.Net.NetworkInformation;
-using Renci.SshNet.Security;
-using NDILibDotNet2.Processing;
-using NDILibDotNet2.Helpers;
-using SharpDX;
 using static handBoard7.cRun;
-using handBoard7.utils;
-using SharpDX.Direct3D11;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace handBoard7

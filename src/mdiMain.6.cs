@@ -1,8 +1,6 @@
-using AForge.Video.DirectShow;
 using handBoard7.forms;
 using LibVLCSharp.Shared;
 using Microsoft.WindowsAPICodePack.Taskbar;
-using QRCoder;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

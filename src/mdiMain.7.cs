@@ -1,4 +1,3 @@
-using AForge.Video.DirectShow;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using System;

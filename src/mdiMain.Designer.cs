@@ -5,43 +5,12 @@ using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Threading;
 using Microsoft.Win32;
-using QRCoder;
-using PVS.MediaPlayer;
 using System.Management;
 
 namespace handBoard7
 {
 	public partial class mdiMain : Form
 	{
-		#region Properties
-
-		private const int HTTOPLEFT = 13;
-		private const int HTTOP = 12;
-		private const int HTTOPRIGHT = 14;
-		private const int HTRIGHT = 11;
-		private const int HTBOTTOM = 15;
-
-		private Panel pTitle;
-		private PictureBox picVMax;
-		private PictureBox picHMax;
-		private Label lblHttpLink;
-		private Label lblTitle;
-		private PictureBox picClose;
-		private PictureBox picMax;
-		private PictureBox picMin;
-		private ImageList imlTitle;
-		private Panel pMenu;
-		private Button btnMenu03;
-		private Button btnMenu02;
-		private Button btnMenu01;
-		private Button btnMenu00;
-		private Panel pWorkArea;
-		private Button btnMenu05;
-		private Button btnMenu04;
-		private System.Windows.Forms.Timer timerPulse;
-		private Button btnLicense;
-		private System.ComponentModel.IContainer components;
-		#endregion Properties
 
 		#region Window Designer
 
@@ -175,7 +144,7 @@ namespace handBoard7
 			// 
 			// imlTitle
 			// 
-			this.imlTitle.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imlTitle.ImageStream")));
+			this.imlTitle.Images.AddRange(new System.Drawing.Image[] { Properties.Resources.O_close, Properties.Resources.I_close, Properties.Resources.O_max, Properties.Resources.I_max, Properties.Resources.O_min, Properties.Resources.I_min });
 			this.imlTitle.TransparentColor = System.Drawing.Color.Transparent;
 			this.imlTitle.Images.SetKeyName(0, "O_close.png");
 			this.imlTitle.Images.SetKeyName(1, "I_close.png");

@@ -1,4 +1,3 @@
-using AForge.Video.DirectShow;
 using handBoard7.Sticky;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using System;
@@ -138,7 +137,7 @@ namespace handBoard7 {
          // A "/" in sSb_Path is checked first and wins over sCp_Path. If neither is "/", the lock
          // icon and "No License" text stay.
          if (cG.sSb_Path == "/") {
-            DateTime dt = cG.Decrypt(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Run"));
+            string dt = cG.Decrypt(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Run"));
             // When CheckRunDate returns true, the path is cleared and the constructor returns
             // here. The tooltip is then never created, the timer never starts and the remote
             // server is never started.
@@ -150,7 +149,7 @@ namespace handBoard7 {
                tooltipText = "USB License Found";
             }
          } else if (cG.sCp_Path == "/") {
-            DateTime dt = cG.Decrypt(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Run"));
+            string dt = cG.Decrypt(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Run"));
             if (cRun.CheckRunDate(dt, cG.dExpireDate)) {
                cG.sCp_Path = string.Empty;
                return;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Linq;
 
-using PVS.MediaPlayer;
 
 namespace handBoard7.forms
 {

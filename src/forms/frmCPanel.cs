@@ -813,5 +813,227 @@ namespace handBoard7.forms
             cRun.UpdateXML("start.xml", "SETTINGS", "BOARD", "LogoHome", string.Empty);
             cRun.RedrawBoard();
         }
+
+        private Stopwatch cSW;
+        private PenaltyTimer cSWTO = new PenaltyTimer();
+        private cNDISender cNDI;
+        private System.Timers.Timer NDIStatusTimer;
+        private bool isRed;
+        private int iSavedTOH, iSavedTOG;
+        private OpenFileDialog OpenFileWindow;
+        private const string OPENMEDIA_DIALOG_FILTER_IMG = "Image Files|*.png;*.jpg;*.jpeg;*.bmp;*.gif|All Files|*.*";
+        private const string OPENMEDIA_DIALOG_FILTER_VID = "Video Files|*.mp4;*.webm;*.ogg|All Files|*.*";
+        private ToolTip toolTip;
+        private string sToolTip01, sToolTip02;
+        private System.Media.SoundPlayer soundPlayer;
+
+        // The panel state kept in SETTINGS/BOARD between runs.
+        private (string, TextBox)[] SavedTexts => new[] {
+            ("NameHome", tbNameHome), ("NameGuest", tbNameGuest), ("ScoreHome", tbScoreHome), ("ScoreGuest", tbScoreGuest),
+            ("Extra01", tbExtra01), ("Extra02", tbExtra02), ("FaultHome", tbFaultHome), ("FaultGuest", tbFaultGuest) };
+
+        /// <summary>
+        /// Built by mdiMain's field initializers, before cG.f_MAIN is set, so nothing here reaches
+        /// the main window.
+        /// </summary>
+        public frmCPanel()
+        {
+            InitializeComponent();
+            dgvPH.AllowUserToAddRows = dgvPG.AllowUserToAddRows = false;
+            WirePenaltyGrids();
+            foreach (Button b in new[] { btnHomePenalty_00, btnHomePenalty_01, btnHomePenalty_02 }) b.Click += btnHomePenalty_Click;
+            foreach (Button b in new[] { btnGuestPenalty_00, btnGuestPenalty_01, btnGuestPenalty_02 }) b.Click += btnGuestPenalty_Click;
+            dgvPH.CellMouseEnter += dgvPH_CellMouseEnter;
+            dgvPH.CellMouseLeave += dgvPH_CellMouseLeave;
+            dgvPG.CellMouseEnter += dgvPG_CellMouseEnter;
+            dgvPG.CellMouseLeave += dgvPG_CellMouseLeave;
+            ReloadMode();
+            foreach (var (key, tb) in SavedTexts) tb.Text = cRun.ReadXML("start.xml", "SETTINGS", "BOARD", key) ?? tb.Text;
+            PeriodSelect(btnPeriod01, null);
+        }
+
+        public void ShowForm()
+        {
+            frmCPanel_Resize(this, EventArgs.Empty);
+            Show();
+            BringToFront();
+            SetFocus();
+        }
+
+        public void SetFocus()
+        {
+            if (CanFocus) this.Focus();
+        }
+
+        /// <summary>
+        /// Keeps names, scores, extra texts and fouls for the next run.
+        /// </summary>
+        public void SaveCurrent()
+        {
+            foreach (var (key, tb) in SavedTexts) cRun.UpdateXML("start.xml", "SETTINGS", "BOARD", key, tb.Text);
+        }
+
+        /// <summary>
+        /// Takes the game mode from start.xml (period captions, penalty buttons, timeout, sound,
+        /// logos, display type) and the language's texts.
+        /// </summary>
+        public void ReloadMode()
+        {
+            Button[] periods = { btnPeriod01, btnPeriod02, btnPeriod03, btnPeriod04 };
+            for (int i = 0; i < periods.Length; i++)
+                periods[i].Tag = cRun.ReadXML("start.xml", "SETTINGS", "PERIOD", "P" + (i + 1) + "Text") ?? (i < 2 ? "P" + (i + 1) : "E" + (i - 1));
+            btnPeriod05.Tag = "P";
+            if (cG.iPeriod >= 1 && cG.iPeriod <= 4) tbPeriod.Text = periods[cG.iPeriod - 1].Tag.ToString();
+
+            string[] pen = (cG.sPenaltyConfig ?? string.Empty).Split(';');
+            Button[][] penaltyButtons = {
+                new[] { btnHomePenalty_00, btnGuestPenalty_00 }, new[] { btnHomePenalty_01, btnGuestPenalty_01 }, new[] { btnHomePenalty_02, btnGuestPenalty_02 } };
+            for (int i = 0; i < penaltyButtons.Length; i++)
+            {
+                int.TryParse(pen.Length > 2 * i ? pen[2 * i] : "0", out int sec);
+                foreach (Button b in penaltyButtons[i])
+                {
+                    b.Tag = sec.ToString();
+                    b.Text = pen.Length > 2 * i + 1 ? pen[2 * i + 1] : string.Empty;
+                    b.Visible = sec > 0;
+                }
+            }
+
+            if (!cG.bIsRunningTO) tbTO.Text = cRun.ReadXML("start.xml", "SETTINGS", "PERIOD", "Timeout") ?? cG.iTO.ToString();
+            pHideTO.Visible = !cG.bTO;
+
+            cG.iSound = cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Sound") == "1" ? 1 : 0;
+            btnVolIO.ForeColor = cG.iSound == 1 ? Color.Green : Color.Red;
+            btnVolIO.BackColor = cG.iSound == 1 ? Color.FromArgb(0, 64, 0) : Color.FromArgb(64, 0, 0);
+            btnHorn.Visible = cG.iSound == 1;
+
+            picLogoHome.BackgroundImage = LogoOrNotFound("LogoHome", picLogoHome);
+            picLogoGuest.BackgroundImage = LogoOrNotFound("LogoGuest", picLogoGuest);
+            picLogoBoard.BackgroundImage = LogoOrNotFound("LogoBoard", picLogoBoard);
+
+            btnType01.ForeColor = cG.sDisplayType == "St" ? Color.LawnGreen : Color.DimGray;
+            btnType02.ForeColor = cG.sDisplayType == "Sp" ? Color.LawnGreen : Color.DimGray;
+            btnType03.ForeColor = cG.sDisplayType == "Ad" ? Color.LawnGreen : Color.DimGray;
+            btnType04.ForeColor = cG.sDisplayType == "CK" ? Color.LawnGreen : Color.DimGray;
+
+            LoadLanguage();
+        }
+
+        private Image LogoOrNotFound(string sKey, PictureBox pic)
+        {
+            string sFile = cRun.ReadXML("start.xml", "SETTINGS", "BOARD", sKey);
+            Image img = File.Exists(sFile) ? cRun.GetImage(sFile) : cRun.GetImage("common/images/NotFound.png");
+            return img == null ? null : ResizeImage(img, pic.Width, pic.Height);
+        }
+
+        /// <summary>
+        /// Plays common/sounds/&lt;index&gt;.wav when the sound is on; a new sound ends the one
+        /// before it.
+        /// </summary>
+        private void PlaySound(int index, bool loop)
+        {
+            try
+            {
+                soundPlayer?.Stop();
+                string sFile = "common/sounds/" + index + ".wav";
+                if (cG.iSound != 1 || !File.Exists(sFile)) return;
+                soundPlayer = new System.Media.SoundPlayer(sFile);
+                if (loop) soundPlayer.PlayLooping(); else soundPlayer.Play();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("PlaySound: " + ex.Message);
+            }
+        }
+
+        private void ClearPenaltyRows(DataGridView grid)
+        {
+            KillAllPenaltyTimers(grid);
+            grid.Rows.Clear();
+        }
+
+        /// <summary>
+        /// Gives every row a new timer from its remaining seconds; only the first
+        /// cG.iPlayersInPenaltyMax + 1 rows count down, and only while the clock runs.
+        /// </summary>
+        private void RecreatePenaltyTimersFromGrid(DataGridView grid)
+        {
+            string col = grid == dgvPH ? "colPenaltyH" : "colPenaltyG";
+            for (int r = 0; r < grid.Rows.Count; r++)
+            {
+                DataGridViewRow row = grid.Rows[r];
+                if (row.IsNewRow) continue;
+                if (row.Tag is PenaltyTimer old) old.Dispose();
+                int.TryParse(row.Cells[col].Value?.ToString(), out int rem);
+                PenaltyTimer t = new PenaltyTimer();
+                if (cG.bIsRunning && r <= cG.iPlayersInPenaltyMax && rem > 0) t.Start(rem);
+                row.Tag = t;
+            }
+        }
+
+        /// <summary>
+        /// A copy of the image fitted into w x h, keeping its proportions.
+        /// </summary>
+        private Image ResizeImage(Image img, int w, int h)
+        {
+            Bitmap bmp = new Bitmap(Math.Max(1, w), Math.Max(1, h));
+            double scale = Math.Min((double)w / img.Width, (double)h / img.Height);
+            int iw = (int)(img.Width * scale), ih = (int)(img.Height * scale);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(img, (w - iw) / 2, (h - ih) / 2, iw, ih);
+            }
+            return bmp;
+        }
+
+        private void frmCPanel_Resize(object sender, EventArgs e)
+        {
+            AutoScroll = false;
+            HorizontalScroll.Visible = false;
+            VerticalScroll.Visible = false;
+            pCenterForm.Left = Math.Max(0, (Width - pCenterForm.Width) / 2);
+            pCenterForm.Top = Math.Max(0, (Height - pCenterForm.Height) / 2);
+        }
+
+        /// <summary>
+        /// Every 250 ms while the clock runs: shows the clock, ends the period at its length and
+        /// counts the penalties down, removing those that end.
+        /// </summary>
+        private void timerRefresh_Tick(object sender, EventArgs e)
+        {
+            if (cSW == null) return;
+            int limit = 60 * ((cG.iPeriod == 1 ? cG.iP1 : cG.iPeriod == 2 ? cG.iP2 : cG.iPeriod == 3 ? cG.iP3 : cG.iP4)
+                              + (cG.iCumulativeTime == 1 ? SumOfPreviousPeriodMinutes(cG.iPeriod) : 0));
+            int elapsed = Math.Min(cSW.ElapsedSeconds, limit);
+            tbChronometer.Text = $"{elapsed / 60:D2}:{elapsed % 60:D2}";
+            foreach (DataGridView grid in new[] { dgvPH, dgvPG })
+            {
+                string suffix = grid == dgvPH ? "H" : "G";
+                for (int r = grid.Rows.Count - 1; r >= 0; r--)
+                {
+                    if (!(grid.Rows[r].Tag is PenaltyTimer t) || !t.IsRunning) continue;
+                    int rem = t.GetRemainingSeconds();
+                    grid.Rows[r].Cells["colPenalty" + suffix].Value = rem;
+                    grid.Rows[r].Cells["colTime" + suffix].Value = cRun.SecondsToMMSS(rem);
+                    if (rem == 0)
+                    {
+                        grid.Rows.RemoveAt(r);
+                        KillAllPenaltyTimers(grid);
+                        RecreatePenaltyTimersFromGrid(grid);
+                    }
+                }
+            }
+            if (elapsed >= limit && cG.bIsRunning)
+            {
+                cSW.Stop();
+                cG.bIsRunning = false;
+                KillAllPenaltyTimersBoth();
+                timerRefresh.Enabled = false;
+                picStart.BackgroundImage = Resources.PlayMD;
+                TimeoutStatus();
+                PlaySound(2, false);
+            }
+        }
     }
 }

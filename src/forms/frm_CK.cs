@@ -1,4 +1,3 @@
-using handBoard7.classes.win32;
 using Microsoft.Web.WebView2.WinForms;
 using System;
 using System.Linq;
@@ -10,7 +9,6 @@ using System.Xml.XPath;
 using System.Net.Http;
 using System.IO;
 using System.Drawing.Imaging;
-using static handBoard7.classes.cRun;
 
 namespace handBoard7.forms
 {

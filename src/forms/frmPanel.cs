@@ -1,0 +1,34 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace handBoard7.forms
+{
+    /// <summary>
+    /// The look and the showing shared by the panels that mdiMain and its panels embed.
+    /// </summary>
+    public class frmPanel : Form
+    {
+        public frmPanel()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            BackColor = Color.FromArgb(37, 37, 37);
+            ForeColor = Color.White;
+            ShowInTaskbar = false;
+            Font = new Font("Segoe UI", 9.75F);
+        }
+
+        /// <summary>
+        /// Shows the panel above its siblings.
+        /// </summary>
+        public void ShowForm()
+        {
+            Show();
+            BringToFront();
+        }
+
+        public void SetFocus()
+        {
+            Focus();
+        }
+    }
+}
