@@ -22,6 +22,8 @@ namespace handBoard7
     {
         private void mdiMain_Load(object sender, EventArgs e)
         {
+            // The board's page is built and shown once the main window first appears.
+            ReWriteHTML();
         }
 
         private void ListAllControls(System.Windows.Forms.Control parentControl)

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace handBoard7.Tests
+{
+    /// <summary>
+    /// Starts the program once, as Program.Main does, on a UI thread of its own with a message
+    /// loop, from the test output folder (which holds the data files) and with no start.xml.
+    /// </summary>
+    public class AppFixture
+    {
+        public bool StartXmlCreated { get; }
+
+        public AppFixture()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            File.Delete("start.xml");
+            var started = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                Program.Start();
+                Application.Run(new frmSplash());
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            StartXmlCreated = WaitFor(() => File.Exists("start.xml"));
+            Assert.True(WaitFor(() => cG.f_MAIN != null && cG.f_MAIN.IsHandleCreated && Ui(() => cG.f_MAIN.Visible)), "main window shown");
+        }
+
+        public static bool WaitFor(Func<bool> condition, int ms = 10000)
+        {
+            for (int i = 0; i < ms / 50; i++)
+            {
+                try { if (condition()) return true; } catch (Exception) { }
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary>Runs on the program's UI thread and returns the result.</summary>
+        public static T Ui<T>(Func<T> f) => (T)cG.f_MAIN.Invoke(f);
+
+        public static void Ui(Action a) => cG.f_MAIN.Invoke(a);
+
+        /// <summary>A private field of the object, as the program holds it.</summary>
+        public static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>Runs a private handler of the form with one of its controls as the sender.</summary>
+        public static void Click(object o, string handler, string sender = null) =>
+            Ui(() => o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(o, new[] { Field<object>(o, sender ?? handler.Replace("_Click", "")), EventArgs.Empty }));
+
+        /// <summary>Answers the open modal message with the given button and returns its title.</summary>
+        public static string Answer(string button)
+        {
+            Form dialog = null;
+            Assert.True(WaitFor(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal))) != null), "a message is shown");
+            return Ui(() =>
+            {
+                string title = dialog.Text;
+                dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                return title;
+            });
+        }
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+}
