@@ -392,7 +392,7 @@ namespace handBoard7
 
                 // sCK_Color
                 cG.sCK_Color = xmlStart.Element("SETTINGS")?.Element("CK")?.Element("KeyColor")?.Value ?? "Transparent";
-                // The current folder is copied into a storage folder named after the display type.
+                // The stored design of the display type is copied into the current folder.
                 cRun.CopyCurrent("common/vizrt/current", "common/vizrt/storage/@BOARD".Replace("@BOARD", cG.sDisplayType),false);
             }
             else

@@ -112,9 +112,10 @@ namespace handBoard7
         }
 
         /// <summary>
-        /// Loads a stored design into the current design folder: every file of sStorage is copied
-        /// over sCurrent; with bSubFolders its folders are copied too. A missing storage folder
-        /// leaves the current design as it is.
+        /// Loads a stored design into the current design folder: the files of sStorage, then those
+        /// of its folder named by the design recorded for the display type (SETTINGS/CURRENT),
+        /// are copied over sCurrent; with bSubFolders every folder of sStorage is copied too. A
+        /// missing storage folder leaves the current design as it is.
         /// </summary>
         public static void CopyCurrent(string sCurrent, string sStorage, bool bSubFolders)
         {
@@ -127,6 +128,9 @@ namespace handBoard7
                 if (bSubFolders)
                     foreach (string d in Directory.GetDirectories(sStorage))
                         CopyCurrent(Path.Combine(sCurrent, Path.GetFileName(d)), d, true);
+                string sDesign = ReadXML("start.xml", "SETTINGS", "CURRENT", cG.sDisplayType);
+                if (!bSubFolders && !string.IsNullOrEmpty(sDesign) && Directory.Exists(Path.Combine(sStorage, sDesign)))
+                    CopyCurrent(sCurrent, Path.Combine(sStorage, sDesign), false);
             }
             catch (Exception ex)
             {

@@ -415,8 +415,13 @@ namespace handBoard7
             timer.Elapsed += (sender, e) =>
             {
                 timer.Stop();
-                f_BoardCK.LoadPage(script);
-                MainDisplayShow();
+                // The timer runs on a pool thread; the boards and panels are reached on the UI
+                // thread.
+                BeginInvoke(new Action(() =>
+                {
+                    f_BoardCK.LoadPage(script);
+                    MainDisplayShow();
+                }));
             };
             timer.AutoReset = false; // Ensures the timer only elapses once
             timer.Start();

@@ -276,11 +276,11 @@ namespace handBoard7.forms
             {
                 // Stop comes before Dispose and the field is cleared afterwards, so the next click
                 // sees null and takes the start branch.
+                StopNDITimer();                                    // timer'ı bırak
                 cNDI.Stop();                                       // önce durdur
                 cNDI.Dispose();
                 cNDI = null;
 
-                StopNDITimer();                                    // timer'ı bırak
                 btnNDICamera.BackColor = Color.FromArgb(37, 37, 37);
                 btnNDICamera.FlatAppearance.BorderColor = Color.FromArgb(37, 37, 37);
                 Console.WriteLine("NDI Camera stopped.");
@@ -328,7 +328,7 @@ namespace handBoard7.forms
                         {
                             btnNDICamera.BackColor = Color.FromArgb(200, 0, 0);
                             btnNDICamera.FlatAppearance.BorderColor = Color.FromArgb(255, 0, 0);
-                            Console.WriteLine($"NDI FPS : {cNDI.GetCurrentFps():F2}");
+                            Console.WriteLine($"NDI FPS : {cNDI?.GetCurrentFps():F2}");
                         }
                         else
                         {
@@ -359,6 +359,8 @@ namespace handBoard7.forms
                 // rest of the cleanup while the form closes.
                 GlobalKeyHook.Instance.ReleaseAll();
 
+                try { StopNDITimer(); } catch { }
+
                 if (cNDI != null)
                 {
                     if (cNDI.IsRunning)
@@ -370,8 +372,6 @@ namespace handBoard7.forms
                     // uses a half-released sender.
                     cNDI = null; // referansı hemen bırak
                 }
-
-                try { StopNDITimer(); } catch { }
 
                 try
                 {
@@ -780,6 +780,7 @@ namespace handBoard7.forms
                 // interval.
                 timerFlick_Tick(null, null);
             }
+            cG.bIsRunningTO = cSWTO.IsRunning;
         }
 
         // Kalan süreyi gösterme
@@ -828,6 +829,7 @@ namespace handBoard7.forms
                 tbTO.Text = SafeReadDefaultTimeout();
                 Console.WriteLine("timeTimeout_Tick error: " + ex.Message);
             }
+            finally { cG.bIsRunningTO = cSWTO != null && cSWTO.IsRunning; }
         }
 
         // Helper: Buton görünür hale getir

@@ -830,7 +830,8 @@ namespace handBoard7.forms
         // The panel state kept in SETTINGS/BOARD between runs.
         private (string, TextBox)[] SavedTexts => new[] {
             ("NameHome", tbNameHome), ("NameGuest", tbNameGuest), ("ScoreHome", tbScoreHome), ("ScoreGuest", tbScoreGuest),
-            ("Extra01", tbExtra01), ("Extra02", tbExtra02), ("FaultHome", tbFaultHome), ("FaultGuest", tbFaultGuest) };
+            ("Extra01", tbExtra01), ("Extra02", tbExtra02), ("FaultHome", tbFaultHome), ("FaultGuest", tbFaultGuest),
+            ("Chronometer", tbChronometer) };
 
         /// <summary>
         /// Built by mdiMain's field initializers, before cG.f_MAIN is set, so nothing here reaches
@@ -848,8 +849,12 @@ namespace handBoard7.forms
             dgvPG.CellMouseEnter += dgvPG_CellMouseEnter;
             dgvPG.CellMouseLeave += dgvPG_CellMouseLeave;
             ReloadMode();
+            int.TryParse(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Period"), out int period);
+            PeriodSelect(period >= 2 && period <= 4 ? new[] { btnPeriod02, btnPeriod03, btnPeriod04 }[period - 2] : btnPeriod01, null);
             foreach (var (key, tb) in SavedTexts) tb.Text = cRun.ReadXML("start.xml", "SETTINGS", "BOARD", key) ?? tb.Text;
-            PeriodSelect(btnPeriod01, null);
+            int.TryParse(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "TOH"), out cG.iTOH);
+            int.TryParse(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "TOG"), out cG.iTOG);
+            UpdateTimeouts();
         }
 
         public void ShowForm()
@@ -866,11 +871,14 @@ namespace handBoard7.forms
         }
 
         /// <summary>
-        /// Keeps names, scores, extra texts and fouls for the next run.
+        /// Keeps names, scores, extra texts, fouls, clock, period and timeouts for the next run.
         /// </summary>
         public void SaveCurrent()
         {
             foreach (var (key, tb) in SavedTexts) cRun.UpdateXML("start.xml", "SETTINGS", "BOARD", key, tb.Text);
+            cRun.UpdateXML("start.xml", "SETTINGS", "BOARD", "Period", cG.iPeriod.ToString());
+            cRun.UpdateXML("start.xml", "SETTINGS", "BOARD", "TOH", cG.iTOH.ToString());
+            cRun.UpdateXML("start.xml", "SETTINGS", "BOARD", "TOG", cG.iTOG.ToString());
         }
 
         /// <summary>
@@ -911,12 +919,25 @@ namespace handBoard7.forms
             picLogoGuest.BackgroundImage = LogoOrNotFound("LogoGuest", picLogoGuest);
             picLogoBoard.BackgroundImage = LogoOrNotFound("LogoBoard", picLogoBoard);
 
+            FillPlayers(cmbHomePenalty, "common/data/playersHome.xml");
+            FillPlayers(cmbGuestPenalty, "common/data/playersGuest.xml");
+
             btnType01.ForeColor = cG.sDisplayType == "St" ? Color.LawnGreen : Color.DimGray;
             btnType02.ForeColor = cG.sDisplayType == "Sp" ? Color.LawnGreen : Color.DimGray;
             btnType03.ForeColor = cG.sDisplayType == "Ad" ? Color.LawnGreen : Color.DimGray;
             btnType04.ForeColor = cG.sDisplayType == "CK" ? Color.LawnGreen : Color.DimGray;
 
             LoadLanguage();
+        }
+
+        /// <summary>
+        /// The numbers of a team's players and substitutes, to choose for a penalty.
+        /// </summary>
+        private static void FillPlayers(ComboBox cmb, string sFile)
+        {
+            cmb.Items.Clear();
+            foreach (string type in new[] { "P", "S" })
+                foreach (var player in cRun.GetPlayerList(sFile, type)) cmb.Items.Add(player["Number"]);
         }
 
         private Image LogoOrNotFound(string sKey, PictureBox pic)
