@@ -261,5 +261,27 @@ namespace handBoard7.Tests
             Assert.False(sender.IsRunning);
             Assert.Null(Field<cNDISender>(panel, "cNDI"));
         }
+
+        [Fact]
+        public void ChosenGuestLogoIsStoredShownAndDrawn()
+        {
+            string logo = Path.GetFullPath("common/images/Goal_256.png");
+            cG.f_MAIN.BeginInvoke(new Action(() => Click(panel, "SelectLogo", "picLogoGuest")));
+            Form dialog = null;
+            Assert.True(WaitFor(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal))) != null));
+            Ui(() =>
+            {
+                Control name = All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "");
+                name.Text = logo;
+                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            });
+            Assert.True(WaitFor(() => cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "LogoGuest") == logo));
+            Assert.NotNull(Ui(() => Field<PictureBox>(panel, "picLogoGuest").BackgroundImage));
+            Assert.Contains(new Uri(logo).AbsoluteUri, File.ReadAllText("common/vizrt/current/Game.html"));
+            Click(panel, "btnEraseLG_Click");
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }
