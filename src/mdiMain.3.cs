@@ -387,9 +387,8 @@ namespace handBoard7
             {
                 sStyle = "<link href='Banner/Timer.css' rel='stylesheet' />";
                 // Timer.txt is read from a Banner folder beside the template. GetDirectoryName
-                // gives the template folder, and the backslash join ties this path to Windows
-                // separators.
-                sTimerHTML = System.IO.File.ReadAllText(System.IO.Path.GetDirectoryName(sWriteFileTemplate).ToString() + @"\Banner\Timer.txt");
+                // gives the template folder.
+                sTimerHTML = System.IO.File.ReadAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(sWriteFileTemplate), "Banner", "Timer.txt"));
 
                 // Otherwise sParameters[4] drives the timer. Exactly "00:00" or "00:00:00" selects
                 // the system clock; any other value is passed to initTimer as the countdown start.

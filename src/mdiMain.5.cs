@@ -67,7 +67,7 @@ namespace handBoard7
             // "0,7", which CSS does not accept.
             sLine_STYLE += "#back_fill {position: absolute;top: 0;overflow: hidden;z-index: -1; opacity: " + (cG.iBackVideoOpacity / 10.0).ToString("0.#").Replace(",", ".") + "}";
             sLine_STYLE += "#pos_nameTrainer{" + "background-color:" + sColorBack + ";" + "color:" + sColorFont + ";" + "}";
-            sLine_STYLE += ".tableTitle{" + "background-color:" + sColorBack + ";" + "color:" + sColorFont + ";border 2px solid " + sColorBack + ";" + "}";
+            sLine_STYLE += ".tableTitle{" + "background-color:" + sColorBack + ";" + "color:" + sColorFont + ";border:2px solid " + sColorBack + ";" + "}";
             sLine_STYLE += ".numberPlayer{" + "background-color:" + sColorBack + ";" + "color:" + sColorFont + ";" + "}";
             sLine_STYLE += ".hidden{display: none;}";
             // The rule is emitted as an id, a class and a bare tag selector, so the outline

@@ -270,8 +270,8 @@ namespace handBoard7
         document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_chronometer').innerText = '{chronometerText}';
-        document.getElementById('pos_penaltyPlayersHome').innerHTML = '{JsonSerializer.Serialize(f_CPanel.GetPenaltyHomeHTML())}';
-        document.getElementById('pos_penaltyPlayersGuest').innerHTML = '{JsonSerializer.Serialize(f_CPanel.GetPenaltyGuestHTML())}'
+        document.getElementById('pos_penaltyPlayersHome').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyHomeHTML())};
+        document.getElementById('pos_penaltyPlayersGuest').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyGuestHTML())}
         ";
                 }
                 else
@@ -288,8 +288,8 @@ namespace handBoard7
         document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
         document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
-        document.getElementById('pos_penaltyPlayersHome').innerHTML = '{JsonSerializer.Serialize(f_CPanel.GetPenaltyHomeHTML())}';
-        document.getElementById('pos_penaltyPlayersGuest').innerHTML = '{JsonSerializer.Serialize(f_CPanel.GetPenaltyGuestHTML())}';
+        document.getElementById('pos_penaltyPlayersHome').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyHomeHTML())};
+        document.getElementById('pos_penaltyPlayersGuest').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyGuestHTML())};
         document.getElementById('txt_chronometer').innerText = '{chronometerText}'
         ";
                 }
@@ -403,6 +403,7 @@ namespace handBoard7
                         // A null page matches no case in the switch, so this inner call only
                         // schedules the blank load and does not recurse again.
                         ExecuteJS_CK(null, "loadHTML('dynamicHTML00','blank');");
+                        return;
                     }
                     else
                         CK_CreateHTML(sPage, sDOM);
@@ -481,7 +482,7 @@ namespace handBoard7
             string script = String.Empty;
             // The other boards wait 500 ms before writing. The penalty marks then go into the name
             // fields as HTML, and the timeout and clock texts are cleared. The script always goes
-            // to f_Board, whatever the display type.
+            // to the board of the display type.
             await Task.Delay(500);
             script = $@"
                     document.getElementById('txt_scoreHome').innerText = '{f_CPanel.tbScoreHome.Text}';
@@ -491,7 +492,8 @@ namespace handBoard7
                     document.getElementById('txt_timeoutTime').innerText = '';
                     document.getElementById('txt_chronometer').innerText = ''
                     ";
-            f_Board.ExecuteJS(script);
+            if (cG.sDisplayType == "Ad") f_BoardAd.ExecuteJS(script);
+            else f_Board.ExecuteJS(script);
         }
 
         public string ReplaceEventsImages(string input)
