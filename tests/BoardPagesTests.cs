@@ -186,5 +186,40 @@ namespace handBoard7.Tests
                 Ui(() => { cG.sDisplayType = "St"; cG.iPeriod = 1; panel.tbfaulHome.Text = ""; Main.MainDisplayShow(); });
             }
         }
+
+        [Fact]
+        public void AdBoardLaysItsAreasOutFromItsConfigAndSpBoardItsStrip()
+        {
+            Form ad = Field<Form>(Main, "f_BoardAd");
+            Panel score = Field<Panel>(ad, "pScore"), media = Field<Panel>(ad, "pMedia"), top = Field<Panel>(ad, "pBanner01"), bottom = Field<Panel>(ad, "pBanner02");
+            Ui(() => Main.ResizeBoards());
+            Assert.Equal(new System.Drawing.Rectangle(0, 0, 300, 405), Ui(() => score.Bounds));
+            Assert.Equal(new System.Drawing.Rectangle(300, 0, 700, 45), Ui(() => top.Bounds));
+            Assert.Equal(new System.Drawing.Rectangle(0, 405, 1000, 45), Ui(() => bottom.Bounds));
+            Assert.Equal(new System.Drawing.Rectangle(300, 45, 700, 360), Ui(() => media.Bounds));
+            cRun.UpdateXML("configAd.xml", "CONFIG", "Banner01", "visible", "No");
+            try
+            {
+                Ui(() => Main.AdAdjustFormSizeAndPosition());
+                Assert.Equal(new System.Drawing.Rectangle(300, 0, 700, 405), Ui(() => media.Bounds));
+            }
+            finally
+            {
+                cRun.UpdateXML("configAd.xml", "CONFIG", "Banner01", "visible", "Yes");
+            }
+
+            Form board = Field<Form>(Main, "f_Board");
+            try
+            {
+                Ui(() => { cG.sDisplayType = "Sp"; Main.LoadPageSp("about:blank"); });
+                Assert.Equal(new System.Drawing.Rectangle(0, 450 - cG.iSpHeight, 1000, cG.iSpHeight), Ui(() => Field<Panel>(board, "pSp").Bounds));
+                Assert.Equal("about:blank", Field<WebView2>(board, "wvSp").Source.ToString());
+            }
+            finally
+            {
+                Ui(() => { cG.sDisplayType = "St"; Main.ResizeBoards(); });
+            }
+            Assert.Equal(0, Ui(() => Field<Panel>(board, "pSp").Height));
+        }
     }
 }

@@ -48,8 +48,9 @@ namespace handBoard7.forms
         private void Place(Panel panel, string sName, ref Rectangle area)
         {
             int.TryParse(cRun.ReadXML("configAd.xml", "CONFIG", sName, "size"), out int size);
-            panel.Visible = size > 0 && cRun.ReadXML("configAd.xml", "CONFIG", sName, "visible") != "No";
-            if (!panel.Visible) return;
+            bool bShown = size > 0 && cRun.ReadXML("configAd.xml", "CONFIG", sName, "visible") != "No";
+            panel.Visible = bShown;
+            if (!bShown) return;
             int w = Math.Min(area.Width, ClientSize.Width * size / 100);
             int h = Math.Min(area.Height, ClientSize.Height * size / 100);
             switch (cRun.ReadXML("configAd.xml", "CONFIG", sName, "align"))

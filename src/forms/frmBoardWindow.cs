@@ -14,6 +14,7 @@ namespace handBoard7.forms
     public class frmBoardWindow : Form
     {
         private readonly SynchronizationContext ui;
+        private readonly int uiThread = Thread.CurrentThread.ManagedThreadId;
 
         public frmBoardWindow()
         {
@@ -50,7 +51,7 @@ namespace handBoard7.forms
         /// </summary>
         protected void OnUi(Action action)
         {
-            if (SynchronizationContext.Current == ui) action();
+            if (Thread.CurrentThread.ManagedThreadId == uiThread) action();
             else ui.Post(_ => { if (!IsDisposed) action(); }, null);
         }
 
