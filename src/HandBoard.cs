@@ -231,7 +231,7 @@ namespace handBoard7
             }, null, 5000, -1);
         }
 
-        private void DrawBitmap(Graphics g, Bitmap image, Rectangle targetBounds, string mode)
+        internal static void DrawBitmap(Graphics g, Bitmap image, Rectangle targetBounds, string mode)
         {
             switch (mode)
             {
@@ -247,7 +247,7 @@ namespace handBoard7
             }
         }
 
-        private void DrawCentered(Graphics g, Bitmap image, Rectangle bounds)
+        private static void DrawCentered(Graphics g, Bitmap image, Rectangle bounds)
         {
             // If the image is larger than the area, the offsets are negative and the edges are cut
             // off.
@@ -256,7 +256,7 @@ namespace handBoard7
             g.DrawImage(image, x, y, image.Width, image.Height);
         }
 
-        private void DrawCoverCenter(Graphics g, Bitmap image, Rectangle bounds)
+        private static void DrawCoverCenter(Graphics g, Bitmap image, Rectangle bounds)
         {
             // The larger ratio fills the whole area and lets the overflow fall outside. For
             // example, 1920x1080 into 800x600 gives a scale of 0.556, so the image is 1066x600 at
@@ -269,12 +269,12 @@ namespace handBoard7
             g.DrawImage(image, x, y, scaledW, scaledH);
         }
 
-        private void DrawOriginal(Graphics g, Bitmap image, Rectangle bounds)
+        private static void DrawOriginal(Graphics g, Bitmap image, Rectangle bounds)
         {
             g.DrawImage(image, 0, 0, image.Width, image.Height);
         }
 
-        private void DrawZoom(Graphics g, Bitmap image, Rectangle bounds, bool center)
+        private static void DrawZoom(Graphics g, Bitmap image, Rectangle bounds, bool center)
         {
             // The smaller ratio keeps the whole image inside. For example, 1920x1080 into 800x600
             // gives a scale of 0.417, so the image is 800x450, and y = 75 when centered.
@@ -286,7 +286,7 @@ namespace handBoard7
             g.DrawImage(image, x, y, scaledW, scaledH);
         }
 
-        private void DrawSizeToFit(Graphics g, Bitmap image, Rectangle bounds, bool center)
+        private static void DrawSizeToFit(Graphics g, Bitmap image, Rectangle bounds, bool center)
         {
             float scale = Math.Min((float)bounds.Width / image.Width, (float)bounds.Height / image.Height);
             int scaledW = (int)(image.Width * scale);

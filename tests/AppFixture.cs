@@ -12,7 +12,7 @@ namespace handBoard7.Tests
     /// Starts the program once, as Program.Main does, on a UI thread of its own with a message
     /// loop, from the test output folder (which holds the data files) and with no start.xml.
     /// </summary>
-    public class AppFixture
+    public class AppFixture : IDisposable
     {
         public bool StartXmlCreated { get; }
 
@@ -31,6 +31,14 @@ namespace handBoard7.Tests
             ui.Start();
             StartXmlCreated = WaitFor(() => File.Exists("start.xml"));
             Assert.True(WaitFor(() => cG.f_MAIN != null && cG.f_MAIN.IsHandleCreated && Ui(() => cG.f_MAIN.Visible)), "main window shown");
+        }
+
+        /// <summary>
+        /// Releases the windows and what they hold, as the main window's close does.
+        /// </summary>
+        public void Dispose()
+        {
+            Ui(() => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); });
         }
 
         public static bool WaitFor(Func<bool> condition, int ms = 10000)
