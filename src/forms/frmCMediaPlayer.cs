@@ -43,12 +43,6 @@ namespace handBoard7.forms
             FillNames();
         }
 
-        private static Button NewButton(string sText, EventHandler click)
-        {
-            var b = new Button { Text = sText, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = Color.Olive };
-            b.Click += click;
-            return b;
-        }
 
         private void FillNames()
         {

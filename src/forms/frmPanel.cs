@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -29,6 +30,13 @@ namespace handBoard7.forms
         public void SetFocus()
         {
             Focus();
+        }
+
+        protected static Button NewButton(string sText, EventHandler click)
+        {
+            var b = new Button { Text = sText, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = Color.Olive };
+            b.Click += click;
+            return b;
         }
     }
 }

@@ -1,18 +1,36 @@
+using System.Data;
+
 namespace handBoard7.forms
 {
     /// <summary>
-    /// Results or fixtures.
+    /// Results or fixtures (common/data/results.txt, fixtures.txt): one instance serves both. A
+    /// row whose type is "!" or "#" is a day header, its text in the home column.
     /// </summary>
-    public class frmStatsResults : frmPanel
+    public class frmStatsResults : frmStatsTable
     {
+        private static readonly string[] COLUMNS = { "colType", "colHome", "colHomePath", "colHomeScore", "colSep", "colGuestScore", "colGuestPath", "colGuest" };
+        private readonly DataTable results = FileTable("common/data/results.txt", COLUMNS);
+        private readonly DataTable fixtures = FileTable("common/data/fixtures.txt", COLUMNS);
         private string sType = "Results";
         private string sCaller;
+
+        public frmStatsResults()
+        {
+            Bind(results, "common/data/results.txt");
+        }
 
         public void ShowForm(string type, string caller)
         {
             sType = type;
             sCaller = caller;
+            if (type == "Results") Bind(results, "common/data/results.txt");
+            else Bind(fixtures, "common/data/fixtures.txt");
             ShowForm();
+        }
+
+        protected override void ShowTable()
+        {
+            cG.f_MAIN.ReWriteHTML4TableResults(null, sType, Rows());
         }
     }
 }

@@ -1,16 +1,28 @@
 namespace handBoard7.forms
 {
     /// <summary>
-    /// The standings table.
+    /// The standings (common/data/standings.txt): position, team logo file, team, played, won,
+    /// drawn, lost, goal difference, points.
     /// </summary>
-    public class frmStatsStandings : frmPanel
+    public class frmStatsStandings : frmStatsTable
     {
+        private const string FILE = "common/data/standings.txt";
         private string sCaller;
+
+        public frmStatsStandings()
+        {
+            Bind(FileTable(FILE, "colLine", "colPath", "colTeam", "colP", "colW", "colD", "colL", "colDiff", "colPts"), FILE);
+        }
 
         public void ShowForm(string caller)
         {
             sCaller = caller;
             ShowForm();
+        }
+
+        protected override void ShowTable()
+        {
+            cG.f_MAIN.ReWriteHTML4TableStandings(null, Rows());
         }
     }
 }

@@ -336,9 +336,11 @@ namespace handBoard7.forms
                     }
                     else
                     {
+                        // The editor may be open in the Info panel: it comes back into pCK.
+                        pCK.Controls.Add(_f_CKGoal);
                         _f_CKGoal.ShowForm("Goal");
-                        _f_CKGoal.Width = cG.f_MAIN.GetWorkArea().Width;
-                        _f_CKGoal.Height = cG.f_MAIN.GetWorkArea().Height;
+                        _f_CKGoal.Width = pCK.Width;
+                        _f_CKGoal.Height = pCK.Height;
                     }
                     break;
                 case "btnTab03":
@@ -374,9 +376,11 @@ namespace handBoard7.forms
                     }
                     else
                     {
+                        // The editor may be open in the Info panel: it comes back into pCK.
+                        pCK.Controls.Add(_f_CKCard);
                         _f_CKCard.ShowForm(fName);
-                        _f_CKCard.Width = cG.f_MAIN.GetWorkArea().Width;
-                        _f_CKCard.Height = cG.f_MAIN.GetWorkArea().Height;
+                        _f_CKCard.Width = pCK.Width;
+                        _f_CKCard.Height = pCK.Height;
                     }
                     break;
                 case "btnTab05":
@@ -391,9 +395,11 @@ namespace handBoard7.forms
                     }
                     else
                     {
+                        // The editor may be open in the Info panel: it comes back into pCK.
+                        pCK.Controls.Add(_f_CKSubst);
                         _f_CKSubst.ShowForm();
-                        _f_CKSubst.Width = cG.f_MAIN.GetWorkArea().Width;
-                        _f_CKSubst.Height = cG.f_MAIN.GetWorkArea().Height;
+                        _f_CKSubst.Width = pCK.Width;
+                        _f_CKSubst.Height = pCK.Height;
                     }
                     break;
                 case "btnTab07":

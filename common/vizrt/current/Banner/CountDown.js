@@ -1,14 +1,22 @@
-// Counts down in #txt_timer from "mm:ss" or "hh:mm:ss" to zero, with the seconds when bSeconds
-// is true.
-function initTimer(sStart, bSeconds) {
-  var parts = sStart.split(':').map(Number), left = 0;
-  parts.forEach(function (p) { left = left * 60 + p; });
+// Counts down in #txt_timer from "mm:ss" or "hh:mm:ss" to zero: at once when bStart is true,
+// otherwise from startTimer().
+var timerLeft = 0, timerId = null;
+function showTimer() {
   function pad(n) { return (n < 10 ? '0' : '') + n; }
-  function tick() {
-    var h = Math.floor(left / 3600), m = Math.floor(left / 60) % 60, s = left % 60;
-    document.getElementById('txt_timer').innerText = (h > 0 ? h + ':' : '') + pad(m) + (bSeconds ? ':' + pad(s) : '');
-    if (left > 0) left--; else clearInterval(timer);
-  }
-  var timer = setInterval(tick, 1000);
-  tick();
+  var h = Math.floor(timerLeft / 3600), m = Math.floor(timerLeft / 60) % 60, s = timerLeft % 60;
+  document.getElementById('txt_timer').innerText = (h > 0 ? h + ':' + pad(m) : pad(m)) + ':' + pad(s);
+}
+function startTimer() {
+  if (timerId) return;
+  timerId = setInterval(function () {
+    if (timerLeft > 0) timerLeft--;
+    showTimer();
+    if (timerLeft == 0) { clearInterval(timerId); timerId = null; }
+  }, 1000);
+}
+function initTimer(sStart, bStart) {
+  timerLeft = 0;
+  sStart.split(':').forEach(function (p) { timerLeft = timerLeft * 60 + Number(p); });
+  showTimer();
+  if (bStart) startTimer();
 }

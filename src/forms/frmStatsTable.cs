@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace handBoard7.forms
+{
+    /// <summary>
+    /// An editable statistics table shown on the board: its rows are kept in a tab-separated file
+    /// under common/data (one row a line, the columns in order) and saved at every change.
+    /// </summary>
+    public class frmStatsTable : frmPanel
+    {
+        protected readonly DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = true };
+        protected readonly FlowLayoutPanel pButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
+        protected DataTable table;
+        private string sFile;
+
+        public frmStatsTable()
+        {
+            cRun.PaintDataGrid(dgv);
+            dgv.AllowUserToAddRows = true;
+            pButtons.Controls.Add(NewButton("Show", (s, e) => { dgv.EndEdit(); ShowTable(); }));
+            pButtons.Controls.Add(NewButton("Remove", (s, e) => RemoveRow()));
+            pButtons.Controls.Add(NewButton("Hide", (s, e) => HideTable()));
+            Controls.Add(dgv);
+            Controls.Add(pButtons);
+        }
+
+        /// <summary>
+        /// Shows the table with these columns, read from its file (none keeps it in memory only).
+        /// </summary>
+        protected void Bind(DataTable data, string file)
+        {
+            table = data;
+            sFile = file;
+            if (sFile != null && table.Rows.Count == 0 && File.Exists(sFile))
+                foreach (string line in File.ReadAllLines(sFile).Where(l => l.Length > 0))
+                    table.Rows.Add(line.Split('\t').Take(table.Columns.Count).ToArray<object>());
+            dgv.DataSource = table;
+        }
+
+        protected static DataTable NewTable(params string[] columns)
+        {
+            var t = new DataTable();
+            foreach (string c in columns) t.Columns.Add(c, typeof(string));
+            t.RowChanged += Save;
+            t.RowDeleted += Save;
+            return t;
+        }
+
+        private static void Save(object sender, DataRowChangeEventArgs e)
+        {
+            var t = (DataTable)sender;
+            if (t.ExtendedProperties["file"] is string file)
+                File.WriteAllLines(file, t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted)
+                    .Select(r => string.Join("\t", r.ItemArray.Select(v => (v as string ?? string.Empty).Replace("\t", " ").Replace("\r", " ").Replace("\n", " ")))));
+        }
+
+        protected static DataTable FileTable(string file, params string[] columns)
+        {
+            DataTable t = NewTable(columns);
+            t.ExtendedProperties["file"] = file;
+            return t;
+        }
+
+        /// <summary>
+        /// The rows as the board pages take them: each column by name, in column order.
+        /// </summary>
+        protected List<Dictionary<string, object>> Rows(Func<DataRow, bool> where = null) =>
+            table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && (where == null || where(r)))
+                .Select(r => table.Columns.Cast<DataColumn>().Take(Shown).ToDictionary(c => c.ColumnName, c => (object)(r[c] as string ?? string.Empty))).ToList();
+
+        /// <summary>How many of the columns, from the first, the board shows.</summary>
+        protected virtual int Shown => table.Columns.Count;
+
+        protected virtual void ShowTable() { }
+
+        protected virtual void HideTable()
+        {
+            cG.f_MAIN.MainDisplayShow();
+        }
+
+        private void RemoveRow()
+        {
+            foreach (DataGridViewRow row in dgv.SelectedRows) if (!row.IsNewRow) dgv.Rows.Remove(row);
+            if (dgv.CurrentRow != null && !dgv.CurrentRow.IsNewRow && dgv.SelectedRows.Count == 0) dgv.Rows.Remove(dgv.CurrentRow);
+        }
+    }
+}
