@@ -1,0 +1,118 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using handBoard7.forms;
+using Microsoft.Web.WebView2.WinForms;
+using Xunit;
+using static handBoard7.Tests.AppFixture;
+
+namespace handBoard7.Tests
+{
+    /// <summary>
+    /// The statistics panel's tables: typed, shown on the HTML board, kept for the next start.
+    /// </summary>
+    [Collection("app")]
+    public class StatsTests : IDisposable
+    {
+        private readonly frmCStats stats = Field<frmCStats>(cG.f_MAIN, "f_CStats");
+
+        public StatsTests()
+        {
+            Click(cG.f_MAIN, "btnMenu03_Click", "btnMenu03");
+        }
+
+        public void Dispose()
+        {
+            cG.f_MAIN.MatchClick();
+        }
+
+        private T Tab<T>(string button) where T : frmStatsTable
+        {
+            Click(stats, "Menu_Select", button);
+            return Ui(() => Application.OpenForms.OfType<T>().First(f => f.Visible));
+        }
+
+        private static void Type(frmStatsTable form, params string[][] rows) =>
+            Ui(() => { DataTable t = Field<DataTable>(form, "table"); t.Rows.Clear(); foreach (var r in rows) t.Rows.Add(r); });
+
+        private static void Show(frmStatsTable form) =>
+            Ui(() => Field<FlowLayoutPanel>(form, "pButtons").Controls.OfType<Button>().First(b => b.Text == "Show").PerformClick());
+
+        private static void OnBoard(string page, params string[] texts)
+        {
+            string html = File.ReadAllText("common/vizrt/current/" + page + ".html");
+            foreach (string t in texts) Assert.Contains(t, html);
+            Assert.EndsWith(page + ".html", Field<WebView2>(Field<Form>(cG.f_MAIN, "f_BoardHtml"), "wvHtml").Source.AbsolutePath);
+        }
+
+        [Fact]
+        public void RecordedEventsShowInTheTimelineOnTheStAndCKBoards()
+        {
+            var history = Tab<frmStatsHistory>("btnMenu00");
+            Ui(() => Field<DataTable>(history, "table").Rows.Clear());
+            Ui(() =>
+            {
+                cG.f_MAIN.AddSummary("7 Home Wing", "3", "", "", "picE01", "");
+                cG.f_MAIN.AddSummary("", "", "9", "4 Guest Back", "picE06", "");
+                cG.f_MAIN.AddSummary("12 In\n7 Out", "15", "", "", "picE05", "");
+            });
+            Assert.Equal(3, Ui(() => Field<DataTable>(history, "table").Rows.Count));
+            Show(history);
+            OnBoard("History", "7 Home Wing", "4 Guest Back");
+            var ckHistory = new frmStatsHistory();
+            Ui(() => { ckHistory.ShowForm("CK"); Field<FlowLayoutPanel>(ckHistory, "pButtons").Controls.OfType<Button>().First(b => b.Text == "Show").PerformClick(); ckHistory.Dispose(); });
+            string ck = File.ReadAllText("common/vizrt/current/CK_History.html");
+            Assert.Contains("7 Home Wing", ck);
+            Assert.Contains("4 Guest Back", ck);
+        }
+
+        [Fact]
+        public void StatsTableOfThreeRows()
+        {
+            var form = Tab<frmStatsStats>("btnMenu01");
+            Type(form, new[] { "55%", "Possession", "45%" }, new[] { "12", "Shots", "9" }, new[] { "3", "Saves", "5" });
+            Show(form);
+            OnBoard("Stats", "Possession", "Shots", "Saves");
+            Assert.Equal(3, File.ReadAllLines("common/data/stats.txt").Length);
+        }
+
+        [Fact]
+        public void StandingsOfFourTeamsKeptForTheNextStart()
+        {
+            var form = Tab<frmStatsStandings>("btnMenu02");
+            Type(form, new[] { "1", "", "Reds", "5", "5", "0", "0", "+40", "10" }, new[] { "2", "", "Blues", "5", "3", "1", "1", "+10", "7" },
+                       new[] { "3", "", "Greens", "5", "1", "1", "3", "-12", "3" }, new[] { "4", "", "Whites", "5", "0", "0", "5", "-38", "0" });
+            Show(form);
+            OnBoard("Standings", "Reds", "Blues", "Greens", "Whites");
+            var next = Ui(() => new frmStatsStandings());
+            Assert.Equal("Whites", Ui(() => Field<DataTable>(next, "table").Rows[3]["colTeam"]));
+            Ui(() => next.Dispose());
+        }
+
+        [Fact]
+        public void TwoResultsAndAFixture()
+        {
+            var form = Tab<frmStatsResults>("btnMenu03");
+            Type(form, new[] { "", "Reds", "", "30", "-", "28", "", "Blues" }, new[] { "", "Greens", "", "25", "-", "25", "", "Whites" });
+            Show(form);
+            OnBoard("Results", "Reds", "Blues", "Greens", "Whites");
+            form = Tab<frmStatsResults>("btnMenu04");
+            Type(form, new[] { "18:00", "Reds", "", "", "-", "", "", "Greens" });
+            Show(form);
+            OnBoard("Results", "18:00", "Greens");
+            Assert.Equal(2, File.ReadAllLines("common/data/results.txt").Length);
+            Assert.Single(File.ReadAllLines("common/data/fixtures.txt"));
+        }
+
+        [Fact]
+        public void EmptyTableGivesTheEmptyPage()
+        {
+            var form = Tab<frmStatsStats>("btnMenu01");
+            Type(form);
+            Show(form);
+            OnBoard("Stats", "<div id='pos_table'>");
+        }
+    }
+}
