@@ -56,13 +56,20 @@ namespace handBoard7.Tests
 
         public static void Ui(Action a) => cG.f_MAIN.Invoke(a);
 
-        /// <summary>A private field of the object, as the program holds it.</summary>
-        public static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        /// <summary>A private field of the object, as the program holds it (its own class or a base).</summary>
+        public static T Field<T>(object o, string name) => (T)Member(o.GetType(), t => t.GetField(name, Flags)).GetValue(o);
+
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+
+        private static M Member<M>(Type t, Func<Type, M> find) where M : class
+        {
+            for (; t != null; t = t.BaseType) { M m = find(t); if (m != null) return m; }
+            return null;
+        }
 
         /// <summary>Runs a private handler of the form with one of its controls as the sender.</summary>
         public static void Click(object o, string handler, string sender = null) =>
-            Ui(() => o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+            Ui(() => Member(o.GetType(), t => t.GetMethod(handler, Flags))
                 .Invoke(o, new[] { Field<object>(o, sender ?? handler.Replace("_Click", "")), EventArgs.Empty }));
 
         /// <summary>Answers the open modal message with the given button and returns its title.</summary>
