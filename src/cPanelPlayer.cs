@@ -22,7 +22,7 @@ namespace handBoard7
         private readonly Action onEnd;
         private readonly SynchronizationContext ui = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
         private readonly System.Windows.Forms.Timer timerPicture = new System.Windows.Forms.Timer();
-        private LibVLC libVLC;
+        private static LibVLC libVLC;
         private MediaPlayer player;
         private Bitmap frame;
         private readonly object frameLock = new object();
@@ -111,8 +111,12 @@ namespace handBoard7
         private void EnsurePlayer()
         {
             if (player != null) return;
-            Core.Initialize();
-            libVLC = new LibVLC("--no-video-title-show");
+            if (libVLC == null)
+            {
+                // One LibVLC serves every panel player for the life of the program.
+                Core.Initialize();
+                libVLC = new LibVLC("--no-video-title-show");
+            }
             player = new MediaPlayer(libVLC);
             formatCb = VideoFormat;
             cleanupCb = (ref IntPtr opaque) => { };
@@ -155,7 +159,6 @@ namespace handBoard7
         {
             Stop();
             player?.Dispose();
-            libVLC?.Dispose();
             player = null;
         }
     }

@@ -38,7 +38,7 @@ namespace handBoard7.Tests
         }
 
         /// <summary>A one-second raw video (YUV4MPEG2) of the given number of frames.</summary>
-        private static void WriteVideo(string file, int frames)
+        internal static void WriteVideo(string file, int frames)
         {
             const int w = 32, h = 24;
             using (var f = File.Create(file))

@@ -127,13 +127,13 @@ namespace handBoard7.forms
             pLine.Width = this.ClientSize.Width;
 
             p01.Location = new System.Drawing.Point(0, pLine.Top + pLine.Height);
-            p01.Size = new System.Drawing.Size(Width, Height);
+            p01.Size = new System.Drawing.Size(ClientSize.Width, ClientSize.Height - p01.Top);
 
             p02.Location = new System.Drawing.Point(0, pLine.Top + pLine.Height);
-            p02.Size = new System.Drawing.Size(Width, Height);
+            p02.Size = new System.Drawing.Size(ClientSize.Width, ClientSize.Height - p02.Top);
 
-            frmAdBanner01.Size = new System.Drawing.Size(Width, Height);
-            frmAdBanner02.Size = new System.Drawing.Size(Width, Height);
+            frmAdBanner01.Size = p01.ClientSize;
+            frmAdBanner02.Size = p02.ClientSize;
         }
 
         #endregion

@@ -1,12 +1,10 @@
 namespace handBoard7.forms
 {
     /// <summary>
-    /// A camera or network stream on the Ad board's media area.
+    /// The camera source of the Ad board's media area.
     /// </summary>
-    public class frmAdCamera : frmPanel
+    public class frmAdCamera : frmCameraSource
     {
-        public void Stop()
-        {
-        }
+        public frmAdCamera() : base("Ad") { }
     }
 }

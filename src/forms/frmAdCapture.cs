@@ -1,12 +1,10 @@
 namespace handBoard7.forms
 {
     /// <summary>
-    /// A screen capture on the Ad board's media area.
+    /// The capture source of the Ad board's media area.
     /// </summary>
-    public class frmAdCapture : frmPanel
+    public class frmAdCapture : frmCaptureSource
     {
-        public void Stop()
-        {
-        }
+        public frmAdCapture() : base("Ad") { }
     }
 }

@@ -3,14 +3,13 @@ namespace handBoard7.forms
     /// <summary>
     /// Playlists on the Ad board's media area.
     /// </summary>
-    public class frmAdMedia : frmPanel
+    public class frmAdMedia : frmMediaSource
     {
+        public frmAdMedia() : base("Ad") { }
+
         public void AdStopMedia()
         {
-        }
-
-        public void PlayPlaylist(string Pl)
-        {
+            StopPlaying();
         }
     }
 }

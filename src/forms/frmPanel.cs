@@ -32,6 +32,15 @@ namespace handBoard7.forms
             Focus();
         }
 
+        /// <summary>
+        /// Runs the action on the panel's thread; a call from another thread is posted there.
+        /// </summary>
+        protected void OnUi(Action action)
+        {
+            if (IsHandleCreated && InvokeRequired) BeginInvoke(action);
+            else action();
+        }
+
         protected static Button NewButton(string sText, EventHandler click)
         {
             var b = new Button { Text = sText, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = Color.Olive };

@@ -130,6 +130,8 @@ namespace handBoard7.forms
             f_Camera.Width = pCK.Width;
             f_Capture.Height = pCK.Height;
             f_Capture.Width = pCK.Width;
+            f_Media.Height = pCK.Height;
+            f_Media.Width = pCK.Width;
             pTitle.Width = pCK.Width;
             
 

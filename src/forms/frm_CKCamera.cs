@@ -1,12 +1,10 @@
 namespace handBoard7.forms
 {
     /// <summary>
-    /// A camera or network stream on the chroma-key board.
+    /// The camera source of the chroma-key board.
     /// </summary>
-    public class frm_CKCamera : frmPanel
+    public class frm_CKCamera : frmCameraSource
     {
-        public void Stop()
-        {
-        }
+        public frm_CKCamera() : base("CK") { }
     }
 }

@@ -1,12 +1,10 @@
 namespace handBoard7.forms
 {
     /// <summary>
-    /// A screen capture on the chroma-key board.
+    /// The capture source of the chroma-key board.
     /// </summary>
-    public class frm_CKCapture : frmPanel
+    public class frm_CKCapture : frmCaptureSource
     {
-        public void Stop()
-        {
-        }
+        public frm_CKCapture() : base("CK") { }
     }
 }

@@ -51,22 +51,30 @@ namespace handBoard7.forms
         /// </summary>
         private void Apply()
         {
-            string sFile;
-            if (rbScroll.Checked)
-            {
-                sFile = SCROLL;
-                File.WriteAllText(sFile, PAGE.Replace("{0}", "#txt_scroll { position: absolute; white-space: nowrap; font-size: 70vh; top: 10vh; animation: scroll 20s linear infinite; }\n@keyframes scroll { from { transform: translateX(100vw); } to { transform: translateX(-100%); } }")
-                    .Replace("{1}", "<span id='txt_scroll'>" + WebUtility.HtmlEncode(tbText.Text) + "</span>"));
-            }
-            else
-            {
-                sFile = SLIDE;
-                string imgs = string.Concat(lbPictures.Items.Cast<object>().Select(p => "<img class='slide' src='" + cRun.File2Uri(p.ToString()) + "'>"));
-                File.WriteAllText(sFile, PAGE.Replace("{0}", ".slide { display: none; height: 100%; margin: 0 auto; }")
-                    .Replace("{1}", imgs + "\n<script>\nvar slides = document.querySelectorAll('.slide'), current = 0;\nfunction showSlide() { slides.forEach(function (s, i) { s.style.display = i == current ? 'block' : 'none'; }); current = (current + 1) % Math.max(1, slides.length); }\nshowSlide();\nsetInterval(showSlide, " + Math.Max(1, cG.iImageDuration) * 1000 + ");\n</script>"));
-            }
+            string sFile = rbScroll.Checked ? SCROLL : SLIDE;
+            if (rbScroll.Checked) WriteScrollPage(sFile, tbText.Text);
+            else WriteSlidePage(sFile, lbPictures.Items.Cast<object>().Select(p => p.ToString()));
             cRun.UpdateXML("start.xml", "SETTINGS", "Sp", "Start", rbScroll.Checked ? "Scroll" : "Slide");
             cG.f_MAIN.LoadPageSp(sFile);
+        }
+
+        /// <summary>
+        /// A strip page with the text scrolling across it (also the Ad board's banners).
+        /// </summary>
+        internal static void WriteScrollPage(string sFile, string sText)
+        {
+            File.WriteAllText(sFile, PAGE.Replace("{0}", "#txt_scroll { position: absolute; white-space: nowrap; font-size: 70vh; top: 10vh; animation: scroll 20s linear infinite; }\n@keyframes scroll { from { transform: translateX(100vw); } to { transform: translateX(-100%); } }")
+                .Replace("{1}", "<span id='txt_scroll'>" + WebUtility.HtmlEncode(sText) + "</span>"));
+        }
+
+        /// <summary>
+        /// A strip page showing the pictures in turn, each cG.iImageDuration seconds.
+        /// </summary>
+        internal static void WriteSlidePage(string sFile, System.Collections.Generic.IEnumerable<string> pictures)
+        {
+            string imgs = string.Concat(pictures.Select(p => "<img class='slide' src='" + cRun.File2Uri(p) + "'>"));
+            File.WriteAllText(sFile, PAGE.Replace("{0}", ".slide { display: none; height: 100%; margin: 0 auto; }")
+                .Replace("{1}", imgs + "\n<script>\nvar slides = document.querySelectorAll('.slide'), current = 0;\nfunction showSlide() { slides.forEach(function (s, i) { s.style.display = i == current ? 'block' : 'none'; }); current = (current + 1) % Math.max(1, slides.length); }\nshowSlide();\nsetInterval(showSlide, " + Math.Max(1, cG.iImageDuration) * 1000 + ");\n</script>"));
         }
     }
 }
