@@ -99,6 +99,12 @@ namespace handBoard7
                 }
             }
 
+            public static void StopServer()
+            {
+                listener?.Close();
+                listener = null;
+            }
+
             private static void OnRequest(IAsyncResult ar)
             {
                 var l = (System.Net.HttpListener)ar.AsyncState;

@@ -685,7 +685,7 @@ namespace handBoard7
             f_BoardHtml.ExecuteJS(sJS);
         }
 
-        private void LoadLanguage()
+        internal void LoadLanguage()
         {
             // The text is looked up at LANG/<key>/<cG.sLang>. A missing element falls back to the
             // English label.

@@ -26,7 +26,7 @@ namespace handBoard7.forms
             LoadLanguage();
         }
 
-        private void LoadLanguage()
+        internal void LoadLanguage()
         {
             #region load xml
 

@@ -908,6 +908,7 @@ namespace handBoard7.forms
             }
 
             if (!cG.bIsRunningTO) tbTO.Text = cRun.ReadXML("start.xml", "SETTINGS", "PERIOD", "Timeout") ?? cG.iTO.ToString();
+            if (bool.TryParse(cRun.ReadXML("start.xml", "SETTINGS", "PERIOD", "UseTimeout"), out bool bUseTO)) cG.bTO = bUseTO;
             pHideTO.Visible = !cG.bTO;
 
             cG.iSound = cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Sound") == "1" ? 1 : 0;

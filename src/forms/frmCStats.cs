@@ -27,7 +27,7 @@ namespace handBoard7.forms
         // ============================================================
         // LoadLanguage
         // ============================================================
-        private void LoadLanguage()
+        internal void LoadLanguage()
         {
             // If the file is missing, the buttons keep their designer captions "01" to "06". A
             // missing entry for the current language falls back to the English default after ??.

@@ -58,7 +58,7 @@ namespace handBoard7.forms
             }
         }
 
-        private void LoadLanguage()
+        internal void LoadLanguage()
         {
             // This path is relative to the working directory, unlike the downloads folder. Without
             // the file, the designer labels "01" to "04" stay.

@@ -249,6 +249,7 @@ namespace handBoard7.forms
         {
             btnType01.ForeColor = Color.LimeGreen;
             btnType02.ForeColor = Color.DimGray;
+            btnType03.ForeColor = Color.DimGray;
 
             if (System.IO.File.Exists("common/xml/lang.xml"))
             {
@@ -297,6 +298,7 @@ namespace handBoard7.forms
         {
             btnType01.ForeColor = Color.DimGray;
             btnType02.ForeColor = Color.LimeGreen;
+            btnType03.ForeColor = Color.DimGray;
 
             if (bGet)
             {
@@ -325,7 +327,8 @@ namespace handBoard7.forms
         private void SetU16(bool bGet = true)
         {
             btnType01.ForeColor = Color.DimGray;
-            btnType02.ForeColor = Color.LimeGreen;
+            btnType02.ForeColor = Color.DimGray;
+            btnType03.ForeColor = Color.LimeGreen;
 
             if (bGet)
             {
@@ -415,7 +418,7 @@ namespace handBoard7.forms
                 cG.iTO = 0;
             }
 
-            if (int.TryParse(tbPen04.Text.Trim(), out var maxPenaltyPlayers))
+            if (int.TryParse(tbPen04.Text.Trim().TrimStart('#'), out var maxPenaltyPlayers))
             {
                 // A box value of 4 is stored as 3. LoadDefaults adds the 1 back only when the
                 // seventh PenaltyConfig part is absent.

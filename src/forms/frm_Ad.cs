@@ -46,7 +46,7 @@ namespace handBoard7.forms
         }
 
         // -------------------------- LOAD LANGUAGE -------------------------- //
-        private void LoadLanguage()
+        internal void LoadLanguage()
         {
             if (File.Exists("common/xml/lang.xml"))
             {

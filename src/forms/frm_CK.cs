@@ -39,7 +39,7 @@ namespace handBoard7.forms
         /// Each lookup falls back to the English text when lang.xml lacks the key or the cG.sLang
         /// entry. If the file is missing, the designer texts stay as they are.
         /// </summary>
-        void LoadLanguage()
+        internal void LoadLanguage()
         {
             if (File.Exists("common/xml/lang.xml"))
             {
