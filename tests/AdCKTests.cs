@@ -50,8 +50,6 @@ namespace handBoard7.Tests
         private static void Press(Form form, string text) =>
             Ui(() => All(form).OfType<Button>().First(b => b.Text == text).PerformClick());
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         [Fact]
         public void AdPlaylistOfTwoFilesPlaysOnTheMediaAreaWithTheMenuBlinking()

@@ -72,6 +72,10 @@ namespace handBoard7.Tests
             Ui(() => Member(o.GetType(), t => t.GetMethod(handler, Flags))
                 .Invoke(o, new[] { Field<object>(o, sender ?? handler.Replace("_Click", "")), EventArgs.Empty }));
 
+        /// <summary>The control and every control inside it.</summary>
+        public static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
         /// <summary>Answers the open modal message with the given button and returns its title.</summary>
         public static string Answer(string button)
         {

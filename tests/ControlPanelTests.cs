@@ -281,7 +281,5 @@ namespace handBoard7.Tests
             Click(panel, "btnEraseLG_Click");
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }

@@ -37,8 +37,6 @@ namespace handBoard7.Tests
             foreach (string b in buttons) Ui(() => All(Field<Panel>(info, "pContent")).OfType<Button>().First(x => x.Text == b).PerformClick());
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         private void Shown(string page, string text)
         {

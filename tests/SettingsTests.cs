@@ -144,7 +144,5 @@ namespace handBoard7.Tests
             }
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }
