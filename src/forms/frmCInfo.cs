@@ -14,7 +14,7 @@ namespace handBoard7.forms
     public class frmCInfo : frmPanel
     {
         private static readonly string[] BACKGROUNDS = { "#", "Color.Black", "SelectedFile" };
-        private readonly FlowLayoutPanel pMenu = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 130, FlowDirection = FlowDirection.TopDown, Padding = new Padding(4) };
+        private readonly FlowLayoutPanel pMenu = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 150, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true, Padding = new Padding(4) };
         private readonly Panel pContent = new Panel { Dock = DockStyle.Fill };
         private readonly RadioButton rbHome = new RadioButton { Text = "Home", Checked = true, AutoSize = true };
         private readonly RadioButton rbGuest = new RadioButton { Text = "Guest", AutoSize = true };
@@ -74,8 +74,7 @@ namespace handBoard7.forms
         private void AddMenu(string sText, EventHandler click)
         {
             Button b = NewButton(sText, click);
-            b.AutoSize = false;
-            b.Width = 118;
+            b.MinimumSize = new Size(118, 0);
             pMenu.Controls.Add(b);
         }
 
