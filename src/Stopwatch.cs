@@ -11,8 +11,6 @@ namespace handBoard7
         private readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
         private int iOffset;
 
-        public bool IsRunning => sw.IsRunning;
-
         public int ElapsedSeconds => iOffset + (int)sw.Elapsed.TotalSeconds;
 
         public void Start(string sFrom)

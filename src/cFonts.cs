@@ -10,7 +10,7 @@ namespace handBoard7
     /// </summary>
     public static class cFonts
     {
-        public static PrivateFontCollection Fonts { get; private set; } = new PrivateFontCollection();
+        private static PrivateFontCollection Fonts = new PrivateFontCollection();
 
         public static void InstallFonts()
         {

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.WindowsAPICodePack.Taskbar: the Windows taskbar does not run here, so the
-// progress state is only kept, not shown.
+// progress state has nowhere to be shown.
 namespace Microsoft.WindowsAPICodePack.Taskbar
 {
     public enum TaskbarProgressBarState { NoProgress = 0, Indeterminate = 1, Normal = 2, Error = 4, Paused = 8 }
@@ -8,8 +8,6 @@ namespace Microsoft.WindowsAPICodePack.Taskbar
     {
         public static TaskbarManager Instance { get; } = new TaskbarManager();
 
-        public TaskbarProgressBarState ProgressState { get; private set; }
-
-        public void SetProgressState(TaskbarProgressBarState state) { ProgressState = state; }
+        public void SetProgressState(TaskbarProgressBarState state) { }
     }
 }

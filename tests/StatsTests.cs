@@ -114,5 +114,23 @@ namespace handBoard7.Tests
             Show(form);
             OnBoard("Stats", "<div id='pos_table'>");
         }
+
+        [Fact]
+        public void AssistantOpensANewDownloadsWindowEachTime()
+        {
+            Ui(() => cG.f_MAIN.ShowAI());
+            var ai = Field<frmAI>(cG.f_MAIN, "f_AI");
+            Assert.True(Ui(() => ai.Visible));
+            for (int i = 0; i < 2; i++)
+            {
+                Ui(() => All(ai).OfType<Button>().First(b => b.Text == "Download From Internet").PerformClick());
+                var downloads = Ui(() => Application.OpenForms.OfType<frmDownloads>().Single());
+                Assert.True(cG.bDownloadsOpen);
+                Assert.True(Ui(() => downloads.Visible && Field<frmStatsStandings>(downloads, "f_DStandings").Visible));
+                Ui(() => downloads.Close());
+                Assert.False(cG.bDownloadsOpen);
+            }
+            Ui(() => ai.Hide());
+        }
     }
 }

@@ -12,7 +12,6 @@ namespace handBoard7.forms
         private readonly DataTable results = FileTable("common/data/results.txt", COLUMNS);
         private readonly DataTable fixtures = FileTable("common/data/fixtures.txt", COLUMNS);
         private string sType = "Results";
-        private string sCaller;
 
         public frmStatsResults()
         {
@@ -22,7 +21,6 @@ namespace handBoard7.forms
         public void ShowForm(string type, string caller)
         {
             sType = type;
-            sCaller = caller;
             if (type == "Results") Bind(results, "common/data/results.txt");
             else Bind(fixtures, "common/data/fixtures.txt");
             ShowForm();

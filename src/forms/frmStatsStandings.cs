@@ -7,8 +7,6 @@ namespace handBoard7.forms
     public class frmStatsStandings : frmStatsTable
     {
         private const string FILE = "common/data/standings.txt";
-        private string sCaller;
-
         public frmStatsStandings()
         {
             Bind(FileTable(FILE, "colLine", "colPath", "colTeam", "colP", "colW", "colD", "colL", "colDiff", "colPts"), FILE);
@@ -16,7 +14,6 @@ namespace handBoard7.forms
 
         public void ShowForm(string caller)
         {
-            sCaller = caller;
             ShowForm();
         }
 
