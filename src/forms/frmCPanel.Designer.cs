@@ -110,10 +110,6 @@ namespace handBoard7.forms
         private System.Windows.Forms.Timer timeTimeout;
         private System.Windows.Forms.Timer timerFlick;
         private System.Windows.Forms.Button btnTopMost;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
-        private System.Drawing.Font Font;
-        private System.Windows.Forms.Padding Margin;
 
 // ---------------------------------------------------------------
         //

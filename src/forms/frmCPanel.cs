@@ -859,7 +859,6 @@ namespace handBoard7.forms
 
         public void ShowForm()
         {
-            frmCPanel_Resize(this, EventArgs.Empty);
             Show();
             BringToFront();
             SetFocus();
@@ -1014,8 +1013,8 @@ namespace handBoard7.forms
             AutoScroll = false;
             HorizontalScroll.Visible = false;
             VerticalScroll.Visible = false;
-            pCenterForm.Left = Math.Max(0, (Width - pCenterForm.Width) / 2);
-            pCenterForm.Top = Math.Max(0, (Height - pCenterForm.Height) / 2);
+            pCenterForm.Left = Math.Max(0, (ClientSize.Width - pCenterForm.Width) / 2);
+            pCenterForm.Top = Math.Max(0, (ClientSize.Height - pCenterForm.Height) / 2);
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace handBoard7.forms
             events.Rows.Add(colInfo01, colMin01, c6, colMin02, colInfo02, c7);
         }
 
-        protected override int Shown => 5;
+        protected override int ShownColumns => 5;
 
         protected override void ShowTable()
         {

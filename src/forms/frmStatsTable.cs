@@ -71,10 +71,10 @@ namespace handBoard7.forms
         /// </summary>
         protected List<Dictionary<string, object>> Rows(Func<DataRow, bool> where = null) =>
             table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && (where == null || where(r)))
-                .Select(r => table.Columns.Cast<DataColumn>().Take(Shown).ToDictionary(c => c.ColumnName, c => (object)(r[c] as string ?? string.Empty))).ToList();
+                .Select(r => table.Columns.Cast<DataColumn>().Take(ShownColumns).ToDictionary(c => c.ColumnName, c => (object)(r[c] as string ?? string.Empty))).ToList();
 
         /// <summary>How many of the columns, from the first, the board shows.</summary>
-        protected virtual int Shown => table.Columns.Count;
+        protected virtual int ShownColumns => table.Columns.Count;
 
         protected virtual void ShowTable() { }
 
