@@ -28,8 +28,8 @@ namespace handBoard7.forms
             var kind = new FlowLayoutPanel { AutoSize = true };
             kind.Controls.AddRange(new Control[] { rbScroll, rbSlide, rbMedia });
             var buttons = new FlowLayoutPanel { AutoSize = true };
-            buttons.Controls.Add(NewButton("Add File", AddFiles));
-            buttons.Controls.Add(NewButton("Remove", (s, e) => { if (lbFiles.SelectedIndex >= 0) lbFiles.Items.RemoveAt(lbFiles.SelectedIndex); }));
+            buttons.Controls.Add(NewButton("Add File", (s, e) => AddFiles(lbFiles, "All Files|*.*")));
+            buttons.Controls.Add(NewButton("Remove", (s, e) => RemoveSelected(lbFiles)));
             buttons.Controls.Add(NewButton("Apply", (s, e) => Apply()));
             buttons.Controls.Add(NewButton("Stop", (s, e) => StopMedia()));
             page.Controls.AddRange(new Control[] { kind, new Label { Text = "Text", AutoSize = true }, tbText, new Label { Text = "Pictures / media", AutoSize = true }, lbFiles, buttons });
@@ -53,14 +53,6 @@ namespace handBoard7.forms
         public void ShowTab()
         {
             ShowForm();
-        }
-
-        private void AddFiles(object sender, EventArgs e)
-        {
-            using (var dlg = new OpenFileDialog { Multiselect = true, Title = "Select Media File" })
-            {
-                if (dlg.ShowDialog(this) == DialogResult.OK) lbFiles.Items.AddRange(dlg.FileNames);
-            }
         }
 
         private void Apply()

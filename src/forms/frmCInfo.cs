@@ -59,7 +59,7 @@ namespace handBoard7.forms
                 ("", chkBannerStart), ("Background", cmbBackground), ("", Row(NewButton("Show", (a, b) => Banner()), NewButton("Start", (a, b) => cG.f_MAIN.ExecuteJS_HTML("startTimer();")))))));
             AddMenu("Web Page", (s, e) => ShowPage(NewPage(("Address", tbWeb), ("", NewButton("Show", (a, b) => cG.f_MAIN.LoadWebPage(tbWeb.Text.Trim()))))));
             AddMenu("Pictures", (s, e) => ShowPage(NewPage(("Pictures", lbPictures),
-                ("", Row(NewButton("Add", AddPictures), NewButton("Remove", (a, b) => { if (lbPictures.SelectedIndex >= 0) lbPictures.Items.RemoveAt(lbPictures.SelectedIndex); }),
+                ("", Row(NewButton("Add", (a, b) => AddFiles(lbPictures, IMAGES)), NewButton("Remove", (a, b) => RemoveSelected(lbPictures)),
                          NewButton("Show", (a, b) => ShowPicture(0)), NewButton("Stop", (a, b) => cG.f_MAIN.StopMedia()))))));
             AddMenu("Sponsors", (s, e) => cG.f_MAIN.ShowSponsors());
             AddMenu("Hide", (s, e) => cG.f_MAIN.MainDisplayShow());
@@ -135,14 +135,6 @@ namespace handBoard7.forms
             cG.f_MAIN.ReWriteHTML4Banner(null, new[] { string.Empty, tbBanner01.Text, tbBanner02.Text, Background, sValue,
                 chkBannerStart.Checked.ToString().ToLower(), (cmbBannerMode.SelectedIndex == 2).ToString().ToLower(),
                 LogoOrBlank(cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "LogoSponsor")) });
-        }
-
-        private void AddPictures(object sender, EventArgs e)
-        {
-            using (var dlg = new OpenFileDialog { Multiselect = true, Title = "Select Media File", Filter = "Image Files|*.png;*.jpg;*.jpeg;*.bmp;*.gif|All Files|*.*" })
-            {
-                if (dlg.ShowDialog(this) == DialogResult.OK) lbPictures.Items.AddRange(dlg.FileNames);
-            }
         }
 
         /// <summary>

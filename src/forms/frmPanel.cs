@@ -41,6 +41,32 @@ namespace handBoard7.forms
             else action();
         }
 
+        protected const string IMAGES = "Image Files|*.png;*.jpg;*.jpeg;*.bmp;*.gif|All Files|*.*";
+
+        /// <summary>
+        /// The files chosen in the file dialog, none when it is cancelled.
+        /// </summary>
+        protected string[] PickFiles(string sFilter, bool bMultiple)
+        {
+            using (var dlg = new OpenFileDialog { Multiselect = bMultiple, Title = "Select Media File", Filter = sFilter })
+            {
+                return dlg.ShowDialog(this) == DialogResult.OK ? dlg.FileNames : new string[0];
+            }
+        }
+
+        /// <summary>
+        /// Adds the files chosen in the file dialog to the list.
+        /// </summary>
+        protected void AddFiles(ListBox list, string sFilter)
+        {
+            list.Items.AddRange(PickFiles(sFilter, true));
+        }
+
+        protected static void RemoveSelected(ListBox list)
+        {
+            if (list.SelectedIndex >= 0) list.Items.RemoveAt(list.SelectedIndex);
+        }
+
         protected static Button NewButton(string sText, EventHandler click)
         {
             var b = new Button { Text = sText, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = Color.Olive };

@@ -21,7 +21,7 @@ namespace handBoard7.forms
         protected frmPlaylist()
         {
             var pTop = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34, Padding = new Padding(4) };
-            pTop.Controls.AddRange(new Control[] { NewButton("Add", AddFiles), NewButton("Remove", RemoveItem), NewButton("Play", PlayItem), NewButton("Play All", PlayAll), NewButton("Stop", StopAll), NewButton("Next", (s, e) => PlayerPlaylistNext()) });
+            pTop.Controls.AddRange(new Control[] { NewButton("Add", (s, e) => AddFiles(lbPlaylist, "Media Files|*.mp4;*.avi;*.mkv;*.mov;*.webm;*.y4m;*.png;*.jpg;*.jpeg;*.bmp;*.gif|All Files|*.*")), NewButton("Remove", (s, e) => RemoveSelected(lbPlaylist)), NewButton("Play", PlayItem), NewButton("Play All", PlayAll), NewButton("Stop", StopAll), NewButton("Next", (s, e) => PlayerPlaylistNext()) });
             pBottom.Controls.AddRange(new Control[] { cmbName, NewButton("Save", SaveList), NewButton("Load", LoadList) });
             lbPlaylist.BackColor = BackColor;
             lbPlaylist.ForeColor = ForeColor;
@@ -45,19 +45,6 @@ namespace handBoard7.forms
         {
             cmbName.Items.Clear();
             if (Directory.Exists(PLAYLISTS)) cmbName.Items.AddRange(Directory.GetFiles(PLAYLISTS, "*.m3u").Select(Path.GetFileNameWithoutExtension).OrderBy(n => n).ToArray<object>());
-        }
-
-        private void AddFiles(object sender, EventArgs e)
-        {
-            using (var dlg = new OpenFileDialog { Multiselect = true, Title = "Select Media File", Filter = "Media Files|*.mp4;*.avi;*.mkv;*.mov;*.webm;*.y4m;*.png;*.jpg;*.jpeg;*.bmp;*.gif|All Files|*.*" })
-            {
-                if (dlg.ShowDialog(this) == DialogResult.OK) lbPlaylist.Items.AddRange(dlg.FileNames);
-            }
-        }
-
-        private void RemoveItem(object sender, EventArgs e)
-        {
-            if (lbPlaylist.SelectedIndex >= 0) lbPlaylist.Items.RemoveAt(lbPlaylist.SelectedIndex);
         }
 
         /// <summary>

@@ -30,10 +30,8 @@ namespace handBoard7.forms
 
         private void Choose(object sender, EventArgs e)
         {
-            using (var dlg = new OpenFileDialog { Title = "Select Media File", Filter = "Image Files|*.png;*.jpg;*.jpeg;*.bmp;*.gif|All Files|*.*" })
-            {
-                if (dlg.ShowDialog(this) == DialogResult.OK) SetSponsor(dlg.FileName);
-            }
+            string[] files = PickFiles(IMAGES, false);
+            if (files.Length > 0) SetSponsor(files[0]);
         }
 
         private void SetSponsor(string sFile)

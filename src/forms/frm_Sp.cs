@@ -26,22 +26,14 @@ namespace handBoard7.forms
             var kind = new FlowLayoutPanel { AutoSize = true };
             kind.Controls.AddRange(new Control[] { rbScroll, rbSlide });
             var buttons = new FlowLayoutPanel { AutoSize = true };
-            buttons.Controls.Add(NewButton("Add Picture", AddPictures));
-            buttons.Controls.Add(NewButton("Remove", (s, e) => { if (lbPictures.SelectedIndex >= 0) lbPictures.Items.RemoveAt(lbPictures.SelectedIndex); }));
+            buttons.Controls.Add(NewButton("Add Picture", (s, e) => AddFiles(lbPictures, IMAGES)));
+            buttons.Controls.Add(NewButton("Remove", (s, e) => RemoveSelected(lbPictures)));
             buttons.Controls.Add(NewButton("Apply", (s, e) => Apply()));
             page.Controls.AddRange(new Control[] { kind, new Label { Text = "Text", AutoSize = true }, tbText, new Label { Text = "Pictures", AutoSize = true }, lbPictures, buttons });
             lbPictures.BackColor = BackColor;
             lbPictures.ForeColor = ForeColor;
             Controls.Add(page);
             rbSlide.Checked = cRun.ReadXML("start.xml", "SETTINGS", "Sp", "Start") == "Slide";
-        }
-
-        private void AddPictures(object sender, EventArgs e)
-        {
-            using (var dlg = new OpenFileDialog { Multiselect = true, Title = "Select Media File", Filter = "Image Files|*.png;*.jpg;*.jpeg;*.bmp;*.gif|All Files|*.*" })
-            {
-                if (dlg.ShowDialog(this) == DialogResult.OK) lbPictures.Items.AddRange(dlg.FileNames);
-            }
         }
 
         private const string PAGE = "<!DOCTYPE html>\n<html>\n<head>\n<meta charset='utf-8'>\n<style>\nhtml, body { margin: 0; width: 100%; height: 100%; overflow: hidden; background: #000; color: #fff; font-family: 'Segoe UI', sans-serif; }\n{0}\n</style>\n</head>\n<body>\n{1}\n</body>\n</html>\n";
