@@ -388,7 +388,7 @@ namespace handBoard7
                     new XElement("ImagePlayDuration", "5"), new XElement("Sound", "0"),
                     new XElement("LogoHome", ""), new XElement("LogoGuest", ""), new XElement("LogoBoard", ""),
                     new XElement("BackVideoFile", ""), new XElement("MiddleImageFile", ""),
-                    new XElement("Color11", ""), new XElement("Color12", ""), new XElement("Color21", ""), new XElement("Color22", ""),
+                    new XElement("Color11", "#FFFFFF"), new XElement("Color12", "#000000"), new XElement("Color21", "#FFFFFF"), new XElement("Color22", "#000000"),
                     new XElement("LogoVAR", ""), new XElement("LogoSponsor", "")),
                 new XElement("LICENSE",
                     new XElement("Name", "handBoard 7"), new XElement("Web", "product-site.example"),

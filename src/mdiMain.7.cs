@@ -265,8 +265,8 @@ namespace handBoard7
         document.getElementById('txt_scoreHome').innerText = '{f_CPanel.tbScoreHome.Text}';
         document.getElementById('txt_scoreGuest').innerText = '{f_CPanel.tbScoreGuest.Text}';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
+        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
         document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_chronometer').innerText = '{chronometerText}';
@@ -284,8 +284,8 @@ namespace handBoard7
         document.getElementById('txt_scoreHome').innerText = '{f_CPanel.tbScoreHome.Text + cG.sScoreSeperator + f_CPanel.tbScoreGuest.Text}';
         document.getElementById('txt_scoreGuest').innerText = '';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
+        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
         document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('pos_penaltyPlayersHome').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyHomeHTML())};
@@ -350,8 +350,8 @@ namespace handBoard7
                             script = $@"
                                     document.getElementById('txt_scoreHome').innerText = '{f_CPanel.tbScoreHome.Text}';
                                     document.getElementById('txt_scoreGuest').innerText = '{f_CPanel.tbScoreGuest.Text}';
-                                    document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
-                                    document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
+                                    document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+                                    document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
                                     document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
                                     document.getElementById('txt_chronometer').innerText = '{chronometerText}'
                                     ";
@@ -443,8 +443,8 @@ namespace handBoard7
         document.getElementById('txt_faulHome').innerText = '{f_CPanel.tbFaultHome.Text}';
         document.getElementById('txt_faulGuest').innerText = '{f_CPanel.tbFaultGuest.Text}';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
+        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
         document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_chronometer').innerText = '{f_CPanel.tbChronometer.Text}'
@@ -459,8 +459,8 @@ namespace handBoard7
         document.getElementById('txt_faulHome').innerText = '{f_CPanel.tbFaultHome.Text}';
         document.getElementById('txt_faulGuest').innerText = '{f_CPanel.tbFaultGuest.Text}';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\\n';
+        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
         document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_chronometer').innerText = '{f_CPanel.tbChronometer.Text}'

@@ -46,7 +46,7 @@ namespace handBoard7.Tests
             yield return Case("Game", "f_Board",
                 (() => Main.ReWriteHTML(), "<span id='txt_scoreHome'>"), (() => Main.ReWriteHTML("pos_scoreHome"), "#pos_scoreHome{border:1px dotted red"));
             yield return Case("CK_Game", "",
-                (() => Main.CK_CreateHTML("CK_Game"), "id='txt_chronometer'"), (() => Main.CK_CreateHTML("CK_Game", "colorRow"), ".colorRow{border:1px dotted red"));
+                (() => Main.CK_CreateHTML("CK_Game"), "#colorHome01 {background-color: #FFFFFF;}#colorHome02 {background-color: #000000;}"), (() => Main.CK_CreateHTML("CK_Game", "colorRow"), ".colorRow{border:1px dotted red"));
             yield return Case("CK_Goal", "CK",
                 (() => Main.CK_ReWriteHTML4Goal(null, Params((1, "GOAL"), (2, "HOME FC"), (4, "7"), (5, "Seven"), (6, "12'"))), "Seven"),
                 (() => Main.CK_ReWriteHTML4Goal(null, Params((1, "OWN GOAL"), (2, "GUEST FC"), (4, "9"), (5, "Nine"), (6, "45'"))), "OWN GOAL"));
@@ -79,7 +79,7 @@ namespace handBoard7.Tests
                 (() => Main.ReWriteHTML4Goal(null, Params((1, "GOAL"), (2, "GUEST FC"), (3, "#"), (4, "9"), (5, "Nine"), (6, "33"), (12, "false"))), "Nine"));
             yield return Case("TeamList", "f_BoardHtml",
                 (() => Main.ReWriteHTML4TeamList(null, "Home", "Color.Black"), "Home Keeper"),
-                (() => Main.ReWriteHTML4TeamList(null, "Guest", "#"), ";border:2px solid"));
+                (() => Main.ReWriteHTML4TeamList(null, "Guest", "#"), ".tableTitle{background-color:#FFFFFF;color:#000000;border:2px solid #FFFFFF;}"));
             yield return Case("TeamSlide", "f_BoardHtml",
                 (() => Main.ReWriteHTML4TeamSlide(null, "Home", "Color.Black"), "Home Wing"),
                 (() => Main.ReWriteHTML4TeamSlide(null, "Guest", "#"), "Guest Substitute"));

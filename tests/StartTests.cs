@@ -70,7 +70,7 @@ namespace handBoard7.Tests
             Ui(() => { panel.tbNameHome.Text = "HOME FC"; panel.tbNameGuest.Text = "GUEST FC"; panel.tbScoreGuest.Text = "0"; });
             Click(panel, "picUpGuest_Click");
             Assert.Equal("1", Ui(() => panel.tbScoreGuest.Text));
-            Assert.True(BoardReceives("txt_nameHome').innerText = 'HOME FC", "txt_nameGuest').innerText = 'GUEST FC", "txt_scoreGuest').innerText = '1'"));
+            Assert.True(BoardReceives("txt_nameHome').innerText = 'HOME FC\\n'", "txt_nameGuest').innerText = 'GUEST FC\\n'", "txt_scoreGuest').innerText = '1'"));
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace handBoard7.forms
         protected static void Navigate(WebView2 view, string sUrl)
         {
             if (string.IsNullOrEmpty(sUrl)) sUrl = "about:blank";
-            if (view.CoreWebView2 != null) view.CoreWebView2.Navigate(sUrl.StartsWith("about:") ? sUrl : new Uri(sUrl).AbsoluteUri);
+            if (view.CoreWebView2 != null) view.CoreWebView2.Navigate(sUrl.StartsWith("about:") ? sUrl : (Uri.TryCreate(sUrl, UriKind.Absolute, out Uri uri) ? uri.AbsoluteUri : "about:blank"));
         }
 
         /// <summary>
