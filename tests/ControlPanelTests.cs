@@ -69,14 +69,24 @@ namespace handBoard7.Tests
             Assert.Equal("40:00", Clock);
         }
 
+        private Func<int, int> Remaining(string grid, string column) =>
+            r => Ui(() => int.Parse(Grid(grid).Rows[r].Cells[column].Value.ToString()));
+
         [Fact]
-        public void RemoteTimeThenPlayContinuesFromIt()
+        public void RemoteTimeThenPlayContinuesFromItWithThePenaltiesAndPauseFreezesThem()
         {
             cG.f_MAIN.RemoteClick("set_chronometer", "12:30");
+            Click(panel, "btnHomePenalty_Click", "btnHomePenalty_00");
+            Click(panel, "btnHomePenalty_Click", "btnHomePenalty_00");
+            var remaining = Remaining("dgvPH", "colPenaltyH");
             cG.f_MAIN.RemoteClick("set_chronometer", "play");
             Assert.True(WaitFor(() => Clock == "12:31", 3000));
+            Assert.True(WaitFor(() => remaining(0) < 120 && remaining(1) < 120, 3000), "both penalties count");
             cG.f_MAIN.RemoteClick("set_chronometer", "pause");
             Assert.False(cG.bIsRunning);
+            int frozen = remaining(0);
+            Thread.Sleep(1300);
+            Assert.Equal(frozen, remaining(0));
         }
 
         [Fact]
@@ -94,7 +104,7 @@ namespace handBoard7.Tests
             Click(panel, "btnGuestPenalty_Click", "btnGuestPenalty_00");
             Click(panel, "btnGuestPenalty_Click", "btnGuestPenalty_00");
             DataGridView grid = Grid("dgvPG");
-            Func<int, int> remaining = r => Ui(() => int.Parse(grid.Rows[r].Cells["colPenaltyG"].Value.ToString()));
+            var remaining = Remaining("dgvPG", "colPenaltyG");
             Assert.Equal(120, remaining(0));
             Click(panel, "picStart_Click");
             Assert.True(WaitFor(() => remaining(0) < 120 && remaining(1) < 120, 3000), "both penalties count");
@@ -104,6 +114,13 @@ namespace handBoard7.Tests
             Assert.Equal(frozen, remaining(0));
             Assert.Contains("<span class='playerNum'>7</span>", Ui(() => panel.GetPenaltyGuestHTML()));
             Assert.Equal("01:5" + (frozen - 110), Ui(() => grid.Rows[0].Cells["colTimeG"].Value.ToString()));
+            foreach (string name in new[] { "dgvPH", "dgvPG" })
+            {
+                DataGridView g = Grid(name);
+                Assert.False(Ui(() => g.RowHeadersVisible));
+                Assert.Equal(new[] { "colCancel", "colNum", "colTime" }, Ui(() => g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name.Substring(0, c.Name.Length - 1)).OrderBy(n => n).ToArray()));
+                Assert.True(Ui(() => g.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) <= g.ClientSize.Width - SystemInformation.VerticalScrollBarWidth), "number, time and cancel fit the grid");
+            }
         }
 
         [Fact]
@@ -132,6 +149,26 @@ namespace handBoard7.Tests
         }
 
         [Fact]
+        public void TimeoutOffCoversTheTimeoutBoxAndItsButtons()
+        {
+            cRun.UpdateXML("start.xml", "SETTINGS", "PERIOD", "UseTimeout", "false");
+            try
+            {
+                Ui(() => panel.ReloadMode());
+                Panel cover = Field<Panel>(panel, "pHideTO");
+                Assert.True(Ui(() => cover.Visible && cover.Parent.Controls.GetChildIndex(cover) == 0));
+                foreach (string name in new[] { "lblTitle03", "tbTO", "lblTOH_03", "lblTOG_01", "picTOStartH", "picTOStartG" })
+                    Assert.True(Ui(() => cover.Bounds.Contains(Field<Control>(panel, name).Bounds)), name + " is covered");
+            }
+            finally
+            {
+                cRun.UpdateXML("start.xml", "SETTINGS", "PERIOD", "UseTimeout", "true");
+                Ui(() => panel.ReloadMode());
+            }
+            Assert.False(Ui(() => Field<Panel>(panel, "pHideTO").Visible));
+        }
+
+        [Fact]
         public void AFoulPausesTheRunningClock()
         {
             Click(panel, "picStart_Click");
@@ -145,6 +182,12 @@ namespace handBoard7.Tests
         public void ShootOutKeepsTheLastFiveMarks()
         {
             Click(panel, "PeriodSelect", "btnPeriod05");
+            Panel centre = Field<Panel>(panel, "pCenterForm"), shootOut = Field<Panel>(panel, "pPenalty");
+            foreach (string name in new[] { "btnHomeOK", "btnHomeNO", "btnGuestOK", "btnGuestNO" })
+            {
+                Button b = Field<Button>(panel, name);
+                Assert.True(Ui(() => new System.Drawing.Rectangle(System.Drawing.Point.Empty, centre.Size).Contains(new System.Drawing.Rectangle(shootOut.Left + b.Left, shootOut.Top + b.Top, b.Width, b.Height))), name + " lies inside the panel");
+            }
             for (int i = 0; i < 6; i++) Click(panel, "PenaltyGoals_Click", i == 5 ? "btnHomeNO" : "btnHomeOK");
             Assert.Equal("[O] [O] [O] [O] [X]", Ui(() => panel.tbfaulHome.Text));
         }

@@ -403,7 +403,7 @@ namespace handBoard7.forms
             this.pPenalty.Controls.Add(this.btnHomeNO);
             this.pPenalty.Controls.Add(this.btnGuestOK);
             this.pPenalty.Controls.Add(this.btnHomeOK);
-            this.pPenalty.Location = new System.Drawing.Point(228, -146);
+            this.pPenalty.Location = new System.Drawing.Point(228, 0);
             this.pPenalty.Name = "pPenalty";
             this.pPenalty.Size = new System.Drawing.Size(165, 281);
             this.pPenalty.TabIndex = 87;

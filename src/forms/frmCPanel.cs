@@ -162,8 +162,8 @@ namespace handBoard7.forms
             TimeoutStatus();
         }
         /// <summary>
-        /// Remote start. Unlike picStart_Click it does not rebuild penalty timers, play a sound or
-        /// update timeout visibility.
+        /// Remote start. Like picStart_Click it rebuilds the penalty timers; unlike it, it does not
+        /// play a sound or update timeout visibility.
         /// </summary>
         public void RemotePlay()
         {
@@ -177,13 +177,14 @@ namespace handBoard7.forms
                 picStart.BackgroundImage = Resources.PauseLG;
                 cSW.Start(tbChronometer.Text);
                 cG.bIsRunning = true;
+                RecreatePenaltyTimersFromGrids();
                 timerRefresh.Enabled = true;
                 tbChronometer.ForeColor = Color.LawnGreen;
             }));
         }
         /// <summary>
-        /// Remote pause. Unlike picStart_Click it does not dispose penalty timers or show the
-        /// timeout controls.
+        /// Remote pause. Like picStart_Click it disposes the penalty timers; unlike it, it does not
+        /// show the timeout controls.
         /// </summary>
         public void RemotePause()
         {
@@ -195,6 +196,7 @@ namespace handBoard7.forms
                 picStart.BackgroundImage = Resources.PlayLG;
                 cSW.Stop();
                 cG.bIsRunning = false;
+                KillAllPenaltyTimersBoth();
                 timerRefresh.Enabled = false;
                 tbChronometer.ForeColor = Color.LawnGreen;
             }));
@@ -841,6 +843,10 @@ namespace handBoard7.forms
         {
             InitializeComponent();
             dgvPH.AllowUserToAddRows = dgvPG.AllowUserToAddRows = false;
+            dgvPH.RowHeadersVisible = dgvPG.RowHeadersVisible = false;
+            colNumH.Width = colNumG.Width = 40;
+            colTimeH.Width = colTimeG.Width = 50;
+            colCancelH.Width = colCancelG.Width = 30;
             WirePenaltyGrids();
             foreach (Button b in new[] { btnHomePenalty_00, btnHomePenalty_01, btnHomePenalty_02 }) b.Click += btnHomePenalty_Click;
             foreach (Button b in new[] { btnGuestPenalty_00, btnGuestPenalty_01, btnGuestPenalty_02 }) b.Click += btnGuestPenalty_Click;
@@ -909,6 +915,9 @@ namespace handBoard7.forms
             if (!cG.bIsRunningTO) tbTO.Text = cRun.ReadXML("start.xml", "SETTINGS", "PERIOD", "Timeout") ?? cG.iTO.ToString();
             if (bool.TryParse(cRun.ReadXML("start.xml", "SETTINGS", "PERIOD", "UseTimeout"), out bool bUseTO)) cG.bTO = bUseTO;
             pHideTO.Visible = !cG.bTO;
+            // Over the timeout title, box, marks and start buttons.
+            pHideTO.Top = lblTitle03.Top - 6;
+            pHideTO.BringToFront();
 
             cG.iSound = cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Sound") == "1" ? 1 : 0;
             btnVolIO.ForeColor = cG.iSound == 1 ? Color.Green : Color.Red;
