@@ -13,7 +13,7 @@ namespace handBoard7
     /// <summary>
     /// Plays media into a panel: a video through LibVLC, whose frames come back here and are
     /// drawn in the display mode chosen (cStream's drawing); a picture is drawn and stays
-    /// cG.iImageDuration seconds. At the end of an item onEnd runs on the panel's thread.
+    /// cG.iImageDuration seconds. At the end of an item, or when it cannot be played, onEnd runs on the panel's thread.
     /// </summary>
     public class cPanelPlayer : IDisposable
     {
@@ -55,9 +55,6 @@ namespace handBoard7
                 onEnd();
             };
         }
-
-        /// <summary>The picture or video frame drawn now, or null.</summary>
-        public Bitmap Frame => frame;
 
         public string Mode
         {
@@ -138,6 +135,7 @@ namespace handBoard7
             player.SetVideoFormatCallbacks(formatCb, cleanupCb);
             player.SetVideoCallbacks(lockCb, unlockCb, displayCb);
             player.EndReached += (s, e) => ui.Post(_ => onEnd(), null);
+            player.EncounteredError += (s, e) => ui.Post(_ => onEnd(), null);
         }
 
         /// <summary>

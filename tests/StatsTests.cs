@@ -37,8 +37,14 @@ namespace handBoard7.Tests
         private static void Type(frmStatsTable form, params string[][] rows) =>
             Ui(() => { DataTable t = Field<DataTable>(form, "table"); t.Rows.Clear(); foreach (var r in rows) t.Rows.Add(r); });
 
-        private static void Show(frmStatsTable form) =>
-            Ui(() => Field<FlowLayoutPanel>(form, "pButtons").Controls.OfType<Button>().First(b => b.Text == "Show").PerformClick());
+        private static void Press(frmStatsTable form, string button) =>
+            Ui(() => Field<FlowLayoutPanel>(form, "pButtons").Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+
+        private static void Show(frmStatsTable form) => Press(form, "Show");
+
+        /// <summary>Selects the grid's row as a click on it does.</summary>
+        private static void Select(frmStatsTable form, int row) =>
+            Ui(() => { DataGridView dgv = Field<DataGridView>(form, "dgv"); dgv.CurrentCell = dgv.Rows[row].Cells[0]; dgv.ClearSelection(); dgv.Rows[row].Selected = true; });
 
         private static void OnBoard(string page, params string[] texts)
         {
@@ -59,6 +65,7 @@ namespace handBoard7.Tests
                 cG.f_MAIN.AddSummary("12 In\n7 Out", "15", "", "", "picE05", "");
             });
             Assert.Equal(3, Ui(() => Field<DataTable>(history, "table").Rows.Count));
+            Assert.Equal(new[] { "Home", "Min", "Event", "Min", "Guest" }, Ui(() => Field<DataGridView>(history, "dgv").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray()));
             Show(history);
             OnBoard("History", "7 Home Wing", "4 Guest Back");
             var ckHistory = new frmStatsHistory();
@@ -104,6 +111,29 @@ namespace handBoard7.Tests
             OnBoard("Results", "18:00", "Greens");
             Assert.Equal(2, File.ReadAllLines("common/data/results.txt").Length);
             Assert.Single(File.ReadAllLines("common/data/fixtures.txt"));
+        }
+
+        [Fact]
+        public void RemoveTakesTheSelectedRowOutOfTheGridItsFileAndItsPage()
+        {
+            File.WriteAllLines("common/data/stats.txt", new[] { "55%\tPossession\t45%", "12\tShots\t9", "3\tSaves\t5" });
+            var form = Ui(() => { var f = new frmStatsStats(); f.Show(); return f; });
+            Select(form, 1);
+            Press(form, "Remove");
+            Assert.Equal(new[] { "55%\tPossession\t45%", "3\tSaves\t5" }, File.ReadAllLines("common/data/stats.txt"));
+            Assert.Equal(2, Ui(() => Field<DataGridView>(form, "dgv").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)));
+            Show(form);
+            Assert.DoesNotContain("Shots", File.ReadAllText("common/vizrt/current/Stats.html"));
+            Ui(() => form.Dispose());
+
+            var history = Tab<frmStatsHistory>("btnMenu00");
+            Ui(() => { Field<DataTable>(history, "table").Rows.Clear(); cG.f_MAIN.AddSummary("7 Home Wing", "3", "", "", "picE01", ""); cG.f_MAIN.AddSummary("", "", "9", "4 Guest Back", "picE06", ""); });
+            Select(history, 0);
+            Press(history, "Remove");
+            string[] left = Ui(() => Field<DataTable>(history, "table").Rows.Cast<DataRow>().Select(r => r["colInfo01"] + "|" + r["colInfo02"]).ToArray());
+            Assert.DoesNotContain("7 Home Wing|", left);
+            Assert.Contains("|4 Guest Back", left);
+            Assert.True(Ui(() => cG.f_MAIN.Visible));
         }
 
         [Fact]

@@ -20,9 +20,17 @@ namespace handBoard7.forms
             pBottom.Controls.AddRange(new Control[] { new Label { Text = "Volume", AutoSize = true, Margin = new Padding(8, 6, 0, 0) }, tbVolume, cmbMode });
             cmbMode.Items.AddRange(MODES);
             cmbMode.SelectedItem = MODES.Contains(cG.sMediaDisplayMode) ? cG.sMediaDisplayMode : "Stretch";
-            cmbMode.SelectedIndexChanged += (s, e) => cG.f_MAIN?.ModeDisplay(cmbMode.SelectedItem.ToString());
+            cmbMode.SelectedIndexChanged += (s, e) =>
+            {
+                cG.f_MAIN?.ModeDisplay(cmbMode.SelectedItem.ToString());
+                cRun.UpdateXML("start.xml", "SETTINGS", "MEDIAPLAYER", "DisplayMode", cmbMode.SelectedItem.ToString());
+            };
             tbVolume.Value = Math.Max(0, Math.Min(100, cG.iMediaVolume));
-            tbVolume.ValueChanged += (s, e) => cG.f_MAIN?.VolumeIO(tbVolume.Value);
+            tbVolume.ValueChanged += (s, e) =>
+            {
+                cG.f_MAIN?.VolumeIO(tbVolume.Value);
+                cRun.UpdateXML("start.xml", "SETTINGS", "MEDIAPLAYER", "Volume", tbVolume.Value.ToString());
+            };
             timerPosition.Tick += (s, e) => cG.f_MAIN.CurrentVideoPosition();
         }
 

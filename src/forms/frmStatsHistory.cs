@@ -14,7 +14,7 @@ namespace handBoard7.forms
 
         public frmStatsHistory()
         {
-            Bind(events, null);
+            Bind(events, null, "Home", "Min", "Event", "Min", "Guest");
             pButtons.Controls.Add(NewButton("Back", (s, e) => Hide()));
         }
 

@@ -9,20 +9,21 @@ namespace handBoard7.forms
     public class frmStatsResults : frmStatsTable
     {
         private static readonly string[] COLUMNS = { "colType", "colHome", "colHomePath", "colHomeScore", "colSep", "colGuestScore", "colGuestPath", "colGuest" };
+        private static readonly string[] CAPTIONS = { "Type", "Home", "Home logo", "Score", "-", "Score", "Guest logo", "Guest" };
         private readonly DataTable results = FileTable("common/data/results.txt", COLUMNS);
         private readonly DataTable fixtures = FileTable("common/data/fixtures.txt", COLUMNS);
         private string sType = "Results";
 
         public frmStatsResults()
         {
-            Bind(results, "common/data/results.txt");
+            Bind(results, "common/data/results.txt", CAPTIONS);
         }
 
         public void ShowForm(string type, string caller)
         {
             sType = type;
-            if (type == "Results") Bind(results, "common/data/results.txt");
-            else Bind(fixtures, "common/data/fixtures.txt");
+            if (type == "Results") Bind(results, "common/data/results.txt", CAPTIONS);
+            else Bind(fixtures, "common/data/fixtures.txt", CAPTIONS);
             ShowForm();
         }
 

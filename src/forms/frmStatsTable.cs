@@ -17,11 +17,21 @@ namespace handBoard7.forms
         protected readonly FlowLayoutPanel pButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
         protected DataTable table;
         private string sFile;
+        private string[] captions = new string[0];
 
         public frmStatsTable()
         {
             cRun.PaintDataGrid(dgv);
             dgv.AllowUserToAddRows = true;
+            // The grid makes its columns anew at every binding.
+            dgv.DataBindingComplete += (s, e) =>
+            {
+                for (int i = 0; i < dgv.Columns.Count; i++)
+                {
+                    dgv.Columns[i].Visible = i < captions.Length;
+                    if (i < captions.Length) dgv.Columns[i].HeaderText = captions[i];
+                }
+            };
             pButtons.Controls.Add(NewButton("Show", (s, e) => { dgv.EndEdit(); ShowTable(); }));
             pButtons.Controls.Add(NewButton("Remove", (s, e) => RemoveRow()));
             pButtons.Controls.Add(NewButton("Hide", (s, e) => HideTable()));
@@ -30,10 +40,12 @@ namespace handBoard7.forms
         }
 
         /// <summary>
-        /// Shows the table with these columns, read from its file (none keeps it in memory only).
+        /// Shows the table with these columns, read from its file (none keeps it in memory only),
+        /// the captions over the columns in order; a column past the captions is hidden.
         /// </summary>
-        protected void Bind(DataTable data, string file)
+        protected void Bind(DataTable data, string file, params string[] captions)
         {
+            this.captions = captions;
             table = data;
             sFile = file;
             if (sFile != null && table.Rows.Count == 0 && File.Exists(sFile))
@@ -85,8 +97,9 @@ namespace handBoard7.forms
 
         private void RemoveRow()
         {
-            foreach (DataGridViewRow row in dgv.SelectedRows) if (!row.IsNewRow) dgv.Rows.Remove(row);
-            if (dgv.CurrentRow != null && !dgv.CurrentRow.IsNewRow && dgv.SelectedRows.Count == 0) dgv.Rows.Remove(dgv.CurrentRow);
+            var rows = dgv.SelectedRows.Count > 0 ? dgv.SelectedRows.Cast<DataGridViewRow>() : new[] { dgv.CurrentRow };
+            // The grid is bound: the table's own row goes, and with it the file's line.
+            foreach (DataRowView item in rows.Where(r => r != null && !r.IsNewRow).Select(r => r.DataBoundItem).OfType<DataRowView>().ToList()) item.Row.Delete();
         }
     }
 }
