@@ -11,16 +11,6 @@ namespace handBoard7
         [STAThread]
         static void Main()
         {
-            Start();
-            Application.Run(new frmSplash());
-        }
-
-        /// <summary>
-        /// Everything before the message loop: fonts, the intro window, the licence, the settings
-        /// and the main window.
-        /// </summary>
-        internal static void Start()
-        {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Fonts are installed before any form is created, so the intro window can use them.
@@ -90,6 +80,7 @@ namespace handBoard7
             // The main window is created before the message loop starts, and the splash form is
             // the one that runs.
             cG.f_MAIN = new mdiMain();
+            Application.Run(new frmSplash());
         }
 
         public static void InitializeComponent()

@@ -9,7 +9,7 @@ using Xunit;
 namespace handBoard7.Tests
 {
     /// <summary>
-    /// Starts the program once, as Program.Main does, on a UI thread of its own with a message
+    /// Starts the program once through Program.Main, on a UI thread of its own with a message
     /// loop, from the test output folder (which holds the data files) and with no start.xml.
     /// </summary>
     public class AppFixture : IDisposable
@@ -21,11 +21,7 @@ namespace handBoard7.Tests
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             File.Delete("start.xml");
             var started = new ManualResetEventSlim();
-            var ui = new Thread(() =>
-            {
-                Program.Start();
-                Application.Run(new frmSplash());
-            });
+            var ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();

@@ -86,12 +86,18 @@ namespace handBoard7.Tests
         }
 
         [Fact]
-        public void WebAddressOnTheBoardAndHideBringsTheScoreboardBack()
+        public void WebAddressOnTheBoardAnIncompleteOneBlankAndHideBringsTheScoreboardBack()
         {
             Ui(() => Field<TextBox>(info, "tbWeb").Text = "http://127.0.0.1/board");
             Press("Web Page", "Show");
             Assert.Equal("http://127.0.0.1/board", HtmlView.Source.ToString());
             Assert.True(Ui(() => html.Visible));
+            foreach (string notAbsolute in new[] { "https://", "www.example.org" })
+            {
+                Ui(() => Field<TextBox>(info, "tbWeb").Text = notAbsolute);
+                Press("Web Page", "Show");
+                Assert.Equal("about:blank", HtmlView.Source.ToString());
+            }
             Press("Hide");
             Assert.False(Ui(() => html.Visible));
             Assert.True(Ui(() => Field<Form>(cG.f_MAIN, "f_Board").Visible));
@@ -108,8 +114,8 @@ namespace handBoard7.Tests
             Ui(() => { list.Items.Clear(); list.Items.AddRange(new object[] { a, b }); });
             Press("Pictures", "Show");
             var media = Field<frmBoardMedia>(cG.f_MAIN, "f_BoardMedia");
-            Assert.True(WaitFor(() => Ui(() => media.Visible) && Field<cPanelPlayer>(media, "player").Frame?.Width == 10, 3000));
-            Assert.True(WaitFor(() => Field<cPanelPlayer>(media, "player").Frame?.Width == 20, 3000), "the second picture follows");
+            Assert.True(WaitFor(() => Ui(() => media.Visible) && Field<System.Drawing.Bitmap>(Field<cPanelPlayer>(media, "player"), "frame")?.Width == 10, 3000));
+            Assert.True(WaitFor(() => Field<System.Drawing.Bitmap>(Field<cPanelPlayer>(media, "player"), "frame")?.Width == 20, 3000), "the second picture follows");
             Assert.True(WaitFor(() => !Ui(() => media.Visible), 3000), "the show ends after the last");
         }
 

@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using handBoard7.forms;
 using Xunit;
 using static handBoard7.Tests.AppFixture;
@@ -73,26 +71,19 @@ namespace handBoard7.Tests
         [Fact]
         public void SecondLanguageIsOfferedAndSwitchesThePanelsTexts()
         {
-            string file = "common/xml/lang.xml";
-            string original = File.ReadAllText(file);
             try
             {
-                XDocument doc = XDocument.Load(file);
-                doc.Root.Element("Game").Add(new XElement("DE", "Spiel"));
-                doc.Root.Element("Show").Add(new XElement("DE", "Zeigen"));
-                doc.Save(file);
                 cG.f_MAIN.OpenLanguage("Language");
                 ListBox list = Field<ListBox>(settings, "lbLanguages");
-                Assert.Contains("DE", Ui(() => list.Items.Cast<string>().ToArray()));
-                Ui(() => { list.SelectedItem = "DE"; return 0; });
+                Assert.Equal(new[] { "EN", "TR" }, Ui(() => list.Items.Cast<string>().ToArray()));
+                Ui(() => { list.SelectedItem = "TR"; return 0; });
                 Click(settings, "SelectLanguage", "lbLanguages");
-                Assert.Equal("DE", cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Lang"));
-                Assert.Equal("Spiel", Ui(() => Field<Button>(cG.f_MAIN, "btnMenu00").Text));
-                Assert.Equal("Zeigen", Ui(() => Field<Button>(panel, "btnShow").Text));
+                Assert.Equal("TR", cRun.ReadXML("start.xml", "SETTINGS", "BOARD", "Lang"));
+                Assert.Equal("Oyun", Ui(() => Field<Button>(cG.f_MAIN, "btnMenu00").Text));
+                Assert.Equal("Göster", Ui(() => Field<Button>(panel, "btnShow").Text));
             }
             finally
             {
-                File.WriteAllText(file, original);
                 cRun.UpdateXML("start.xml", "SETTINGS", "BOARD", "Lang", "EN");
                 cG.sLang = "EN";
                 Ui(() => { cG.f_MAIN.LoadLanguage(); cG.f_MAIN.ReloadMode(); });
