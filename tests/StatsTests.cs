@@ -127,12 +127,13 @@ namespace handBoard7.Tests
             Ui(() => form.Dispose());
 
             var history = Tab<frmStatsHistory>("btnMenu00");
-            Ui(() => { Field<DataTable>(history, "table").Rows.Clear(); cG.f_MAIN.AddSummary("7 Home Wing", "3", "", "", "picE01", ""); cG.f_MAIN.AddSummary("", "", "9", "4 Guest Back", "picE06", ""); });
+            Ui(() => Field<DataTable>(history, "table").Rows.Clear());
+            Tab<frmStatsStats>("btnMenu01");
+            Ui(() => { cG.f_MAIN.AddSummary("7 Home Wing", "3", "", "", "picE01", ""); cG.f_MAIN.AddSummary("", "", "9", "4 Guest Back", "picE06", ""); });
+            history = Tab<frmStatsHistory>("btnMenu00");
             Select(history, 0);
             Press(history, "Remove");
-            string[] left = Ui(() => Field<DataTable>(history, "table").Rows.Cast<DataRow>().Select(r => r["colInfo01"] + "|" + r["colInfo02"]).ToArray());
-            Assert.DoesNotContain("7 Home Wing|", left);
-            Assert.Contains("|4 Guest Back", left);
+            Assert.Equal("4 Guest Back", Ui(() => Field<DataTable>(history, "table").Rows.Cast<DataRow>().Single()["colInfo02"]));
             Assert.True(Ui(() => cG.f_MAIN.Visible));
         }
 

@@ -10,17 +10,21 @@ namespace handBoard7.forms
     public class frmStatsHistory : frmStatsTable
     {
         private static readonly DataTable events = NewTable("colInfo01", "colMin01", "C6", "colMin02", "colInfo02", "C7");
+        private static readonly string[] CAPTIONS = { "Home", "Min", "Event", "Min", "Guest" };
         private string sMode = "St";
 
         public frmStatsHistory()
         {
-            Bind(events, null, "Home", "Min", "Event", "Min", "Guest");
+            // The grid is bound only when shown: a hidden bound grid (Mono's) adds empty rows as the events change.
+            table = events;
             pButtons.Controls.Add(NewButton("Back", (s, e) => Hide()));
         }
 
         public void ShowForm(string mode)
         {
             sMode = mode;
+            // Bound anew with the events recorded by now.
+            Bind(events, null, CAPTIONS);
             ShowForm();
         }
 

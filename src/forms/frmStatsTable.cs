@@ -51,7 +51,8 @@ namespace handBoard7.forms
             if (sFile != null && table.Rows.Count == 0 && File.Exists(sFile))
                 foreach (string line in File.ReadAllLines(sFile).Where(l => l.Length > 0))
                     table.Rows.Add(line.Split('\t').Take(table.Columns.Count).ToArray<object>());
-            dgv.DataSource = table;
+            // A view of its own at every binding, so no half-added row of an earlier one comes along.
+            dgv.DataSource = new DataView(table);
         }
 
         protected static DataTable NewTable(params string[] columns)
