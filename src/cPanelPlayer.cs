@@ -13,7 +13,8 @@ namespace handBoard7
     /// <summary>
     /// Plays media into a panel: a video through LibVLC, whose frames come back here and are
     /// drawn in the display mode chosen (cStream's drawing); a picture is drawn and stays
-    /// cG.iImageDuration seconds. At the end of an item, or when it cannot be played, onEnd runs on the panel's thread.
+    /// cG.iImageDuration seconds. At the end of an item, or when it cannot be played, onEnd runs
+    /// on the panel's thread.
     /// </summary>
     public class cPanelPlayer : IDisposable
     {

@@ -15,7 +15,8 @@ namespace handBoard7.forms
 
         public frmStatsHistory()
         {
-            // The grid is bound only when shown: a hidden bound grid (Mono's) adds empty rows as the events change.
+            // The grid is bound only when shown: a hidden bound grid (Mono's) adds empty rows as the
+            // events change.
             table = events;
             pButtons.Controls.Add(NewButton("Back", (s, e) => Hide()));
         }
