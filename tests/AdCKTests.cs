@@ -61,7 +61,7 @@ namespace handBoard7.Tests
             Assert.Equal(1, cG.iStartPlaylistAd);
             Assert.True(Blinking);
             Assert.True(Ui(() => Open(media)));
-            Assert.True(WaitFor(() => Field<System.Drawing.Bitmap>(Field<cPanelPlayer>(media, "player"), "frame")?.Width == 30, 5000), "the picture follows the video");
+            Assert.True(WaitFor(() => Drawn(media)?.Width == 30, 5000), "the picture follows the video");
             Assert.True(WaitFor(() => cG.iStartPlaylistAd == 0 && !Blinking, 4000), "the list ends and the blinking stops");
         }
 
@@ -83,7 +83,7 @@ namespace handBoard7.Tests
             Press(camera, "Start");
             Assert.True(WaitFor(() => File.Exists(snapshot), 5000), "the stream's pictures are taken for the board");
             Assert.False(Ui(() => Open(media)));
-            Assert.Null(Field<System.Drawing.Bitmap>(Field<cPanelPlayer>(media, "player"), "frame"));
+            Assert.Null(Drawn(media));
             Assert.True(Ui(() => Open(camera)) && Field<bool>(Field<cStream>(camera, "stream"), "IsPlaying"));
 
             Form capture = OpenSource(type, "Capture");

@@ -55,6 +55,9 @@ namespace handBoard7.Tests
         /// <summary>A private field of the object, as the program holds it (its own class or a base).</summary>
         public static T Field<T>(object o, string name) => (T)Member(o.GetType(), t => t.GetField(name, Flags)).GetValue(o);
 
+        /// <summary>What the media window's player draws now, or null.</summary>
+        public static System.Drawing.Bitmap Drawn(object media) => Field<System.Drawing.Bitmap>(Field<cPanelPlayer>(media, "player"), "frame");
+
         private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 
         private static M Member<M>(Type t, Func<Type, M> find) where M : class

@@ -114,8 +114,8 @@ namespace handBoard7.Tests
             Ui(() => { list.Items.Clear(); list.Items.AddRange(new object[] { a, b }); });
             Press("Pictures", "Show");
             var media = Field<frmBoardMedia>(cG.f_MAIN, "f_BoardMedia");
-            Assert.True(WaitFor(() => Ui(() => media.Visible) && Field<System.Drawing.Bitmap>(Field<cPanelPlayer>(media, "player"), "frame")?.Width == 10, 3000));
-            Assert.True(WaitFor(() => Field<System.Drawing.Bitmap>(Field<cPanelPlayer>(media, "player"), "frame")?.Width == 20, 3000), "the second picture follows");
+            Assert.True(WaitFor(() => Ui(() => media.Visible) && Drawn(media)?.Width == 10, 3000));
+            Assert.True(WaitFor(() => Drawn(media)?.Width == 20, 3000), "the second picture follows");
             Assert.True(WaitFor(() => !Ui(() => media.Visible), 3000), "the show ends after the last");
         }
 

@@ -63,13 +63,13 @@ namespace handBoard7.Tests
             ListBox list = Field<ListBox>(player, "lbPlaylist");
             Ui(() => { list.Items.Clear(); list.Items.AddRange(files); });
             Click(player, "PlayAll", "lbPlaylist");
-            Assert.True(WaitFor(() => Showing && Field<Bitmap>(Field<cPanelPlayer>(media, "player"), "frame") != null, 5000), "the first video is drawn");
+            Assert.True(WaitFor(() => Showing && Drawn(media) != null, 5000), "the first video is drawn");
             Assert.True(WaitFor(() => Ui(() => Field<Button>(cG.f_MAIN, "btnMenu05").Text).StartsWith("▶ "), 3000), "the position shows on menu 06");
             Ui(() => { Field<TrackBar>(player, "tbVolume").Value = 40; Field<ComboBox>(player, "cmbMode").SelectedItem = "Center"; });
             Assert.Equal(40, Field<cPanelPlayer>(media, "player").Volume);
             Assert.Equal("Center", Field<cPanelPlayer>(media, "player").Mode);
             Assert.True(WaitFor(() => Ui(() => list.SelectedIndex) == 1, 5000), "the second video follows");
-            Assert.True(WaitFor(() => Ui(() => list.SelectedIndex) == 2 && Field<Bitmap>(Field<cPanelPlayer>(media, "player"), "frame")?.Width == 40, 5000), "the picture is drawn");
+            Assert.True(WaitFor(() => Ui(() => list.SelectedIndex) == 2 && Drawn(media)?.Width == 40, 5000), "the picture is drawn");
             Assert.True(WaitFor(() => !Showing, 4000), "after the picture the list ends and the board shows again");
             Assert.Equal(0, cG.iStartPlaylist);
             Program.LoadInitValues();
@@ -83,7 +83,7 @@ namespace handBoard7.Tests
             ListBox list = Field<ListBox>(player, "lbPlaylist");
             Ui(() => { list.Items.Clear(); list.Items.AddRange(new[] { files[0], files[0] + ".missing.y4m", files[2] }); });
             Click(player, "PlayAll", "lbPlaylist");
-            Assert.True(WaitFor(() => Ui(() => list.SelectedIndex) == 2 && Field<Bitmap>(Field<cPanelPlayer>(media, "player"), "frame")?.Width == 40, 6000), "the picture after the missing file is drawn");
+            Assert.True(WaitFor(() => Ui(() => list.SelectedIndex) == 2 && Drawn(media)?.Width == 40, 6000), "the picture after the missing file is drawn");
             Ui(() => cG.f_MAIN.StopMedia());
         }
 
@@ -97,7 +97,7 @@ namespace handBoard7.Tests
             Assert.True(WaitFor(() => Showing, 3000));
             Click(player, "StopAll", "lbPlaylist");
             Assert.False(Showing);
-            Assert.Null(Field<Bitmap>(Field<cPanelPlayer>(media, "player"), "frame"));
+            Assert.Null(Drawn(media));
             Assert.Equal(0, cG.iVideoPlayed);
         }
 

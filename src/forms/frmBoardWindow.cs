@@ -65,8 +65,8 @@ namespace handBoard7.forms
 
         protected static void Navigate(WebView2 view, string sUrl)
         {
-            if (string.IsNullOrEmpty(sUrl)) sUrl = "about:blank";
-            if (view.CoreWebView2 != null) view.CoreWebView2.Navigate(sUrl.StartsWith("about:") ? sUrl : (Uri.TryCreate(sUrl, UriKind.Absolute, out Uri uri) ? uri.AbsoluteUri : "about:blank"));
+            // No address, or one that is not absolute, shows the blank page.
+            if (view.CoreWebView2 != null) view.CoreWebView2.Navigate(Uri.TryCreate(sUrl, UriKind.Absolute, out Uri uri) ? uri.AbsoluteUri : "about:blank");
         }
 
         /// <summary>
