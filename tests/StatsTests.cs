@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using handBoard7.forms;
 using Microsoft.Web.WebView2.WinForms;
@@ -135,6 +136,26 @@ namespace handBoard7.Tests
             Press(history, "Remove");
             Assert.Equal("4 Guest Back", Ui(() => Field<DataTable>(history, "table").Rows.Cast<DataRow>().Single()["colInfo02"]));
             Assert.True(Ui(() => cG.f_MAIN.Visible));
+        }
+
+        [Fact]
+        public void ARowTypedIntoTheEmptyRowJoinsTheFileAndThePage()
+        {
+            File.WriteAllLines("common/data/stats.txt", new[] { "55%\tPossession\t45%", "12\tShots\t9", "3\tSaves\t5" });
+            var form = Ui(() => { var f = new frmStatsStats(); f.Show(); return f; });
+            DataGridView dgv = Field<DataGridView>(form, "dgv");
+            Ui(() => dgv.CurrentCell = dgv.Rows[3].Cells[0]);
+            foreach (string text in new[] { "7", "Blocks", "4" })
+                Ui(() =>
+                {
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = text;
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { Keys.Tab });
+                });
+            Assert.Equal("7\tBlocks\t4", File.ReadAllLines("common/data/stats.txt")[3]);
+            Show(form);
+            Assert.Contains("Blocks", File.ReadAllText("common/vizrt/current/Stats.html"));
+            Ui(() => form.Dispose());
         }
 
         [Fact]

@@ -15,8 +15,7 @@ namespace handBoard7.forms
 
         public frmStatsHistory()
         {
-            // The grid is bound only when shown: a hidden bound grid (Mono's) adds empty rows as the
-            // events change.
+            // The grid takes the events only when shown.
             table = events;
             pButtons.Controls.Add(NewButton("Back", (s, e) => Hide()));
         }

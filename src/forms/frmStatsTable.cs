@@ -13,24 +13,32 @@ namespace handBoard7.forms
     /// </summary>
     public class frmStatsTable : frmPanel
     {
-        protected readonly DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = true };
+        protected readonly DataGridView dgv = new DataGridView { Dock = DockStyle.Fill };
         protected readonly FlowLayoutPanel pButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
         protected DataTable table;
         private string sFile;
-        private string[] captions = new string[0];
+        private bool bSyncing;
 
         public frmStatsTable()
         {
             cRun.PaintDataGrid(dgv);
             dgv.AllowUserToAddRows = true;
-            // The grid makes its columns anew at every binding.
-            dgv.DataBindingComplete += (s, e) =>
+            // A typed value goes to the row's table row.
+            dgv.CellEndEdit += (s, e) =>
             {
-                for (int i = 0; i < dgv.Columns.Count; i++)
-                {
-                    dgv.Columns[i].Visible = i < captions.Length;
-                    if (i < captions.Length) dgv.Columns[i].HeaderText = captions[i];
-                }
+                if (bSyncing || !(dgv.Rows[e.RowIndex].Tag is DataRow r)) return;
+                bSyncing = true;
+                r[e.ColumnIndex] = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? DBNull.Value;
+                bSyncing = false;
+            };
+            // A row typed into the empty row joins the table when the grid offers the next empty row.
+            dgv.UserAddedRow += (s, e) =>
+            {
+                DataGridViewRow row = e.Row.Index > 0 ? dgv.Rows[e.Row.Index - 1] : null;
+                if (bSyncing || row == null || row.Tag != null || row.IsNewRow) return;
+                bSyncing = true;
+                row.Tag = table.Rows.Add(row.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+                bSyncing = false;
             };
             pButtons.Controls.Add(NewButton("Show", (s, e) => { dgv.EndEdit(); ShowTable(); }));
             pButtons.Controls.Add(NewButton("Remove", (s, e) => RemoveRow()));
@@ -45,14 +53,40 @@ namespace handBoard7.forms
         /// </summary>
         protected void Bind(DataTable data, string file, params string[] captions)
         {
-            this.captions = captions;
+            Follow(false);
             table = data;
             sFile = file;
             if (sFile != null && table.Rows.Count == 0 && File.Exists(sFile))
                 foreach (string line in File.ReadAllLines(sFile).Where(l => l.Length > 0))
                     table.Rows.Add(line.Split('\t').Take(table.Columns.Count).ToArray<object>());
-            // A view of its own at every binding, so no half-added row of an earlier one comes along.
-            dgv.DataSource = new DataView(table);
+            // Each form's tables have the same columns: the grid makes them once.
+            if (dgv.Columns.Count == 0)
+                foreach (DataColumn c in table.Columns)
+                    dgv.Columns[dgv.Columns.Add(c.ColumnName, c.Ordinal < captions.Length ? captions[c.Ordinal] : c.ColumnName)].Visible = c.Ordinal < captions.Length;
+            Follow(true);
+            Fill(null, null);
+        }
+
+        /// <summary>
+        /// The grid holds copies of the table's rows, each row's own in its Tag: Mono's grid, bound
+        /// to a table, ends the program when a row is typed into its empty row.
+        /// </summary>
+        private void Follow(bool on)
+        {
+            if (table == null) return;
+            table.RowChanged -= Fill; table.RowDeleted -= Fill; table.TableCleared -= Fill;
+            if (on && !IsDisposed) { table.RowChanged += Fill; table.RowDeleted += Fill; table.TableCleared += Fill; }
+        }
+
+        private void Fill(object sender, EventArgs e)
+        {
+            if (bSyncing) return;
+            if (IsDisposed) { Follow(false); return; }
+            bSyncing = true;
+            dgv.Rows.Clear();
+            foreach (DataRow r in table.Rows)
+                if (r.RowState != DataRowState.Deleted) dgv.Rows[dgv.Rows.Add(r.ItemArray)].Tag = r;
+            bSyncing = false;
         }
 
         protected static DataTable NewTable(params string[] columns)
@@ -99,8 +133,8 @@ namespace handBoard7.forms
         private void RemoveRow()
         {
             var rows = dgv.SelectedRows.Count > 0 ? dgv.SelectedRows.Cast<DataGridViewRow>() : new[] { dgv.CurrentRow };
-            // The grid is bound: the table's own row goes, and with it the file's line.
-            foreach (DataRowView item in rows.Where(r => r != null && !r.IsNewRow).Select(r => r.DataBoundItem).OfType<DataRowView>().ToList()) item.Row.Delete();
+            // The table's own row goes, and with it the file's line and the grid's row.
+            foreach (DataRow r in rows.Where(r => r != null).Select(r => r.Tag).OfType<DataRow>().ToList()) r.Delete();
         }
     }
 }
