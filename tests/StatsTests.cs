@@ -143,19 +143,37 @@ namespace handBoard7.Tests
         {
             File.WriteAllLines("common/data/stats.txt", new[] { "55%\tPossession\t45%", "12\tShots\t9", "3\tSaves\t5" });
             var form = Ui(() => { var f = new frmStatsStats(); f.Show(); return f; });
-            DataGridView dgv = Field<DataGridView>(form, "dgv");
-            Ui(() => dgv.CurrentCell = dgv.Rows[3].Cells[0]);
-            foreach (string text in new[] { "7", "Blocks", "4" })
-                Ui(() =>
-                {
-                    dgv.BeginEdit(true);
-                    dgv.EditingControl.Text = text;
-                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { Keys.Tab });
-                });
+            TypeRow(form, "7", "Blocks", "4");
             Assert.Equal("7\tBlocks\t4", File.ReadAllLines("common/data/stats.txt")[3]);
             Show(form);
             Assert.Contains("Blocks", File.ReadAllText("common/vizrt/current/Stats.html"));
             Ui(() => form.Dispose());
+        }
+
+        [Fact]
+        public void ATypedTimelineRowStaysWhenTheTabIsChosenAgain()
+        {
+            var history = Tab<frmStatsHistory>("btnMenu00");
+            Ui(() => Field<DataTable>(history, "table").Rows.Clear());
+            TypeRow(history, "10 Home Back", "5");
+            history = Tab<frmStatsHistory>("btnMenu00");
+            Assert.Equal("10 Home Back", Ui(() => Field<DataGridView>(history, "dgv").Rows[0].Cells[0].Value));
+            Show(history);
+            OnBoard("History", "10 Home Back");
+        }
+
+        /// <summary>Types the values into the grid's empty row, a Tab after each, Enter after the last.</summary>
+        private static void TypeRow(frmStatsTable form, params string[] values)
+        {
+            DataGridView dgv = Field<DataGridView>(form, "dgv");
+            Ui(() => dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells[0]);
+            for (int i = 0; i < values.Length; i++)
+                Ui(() =>
+                {
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = values[i];
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { i < values.Length - 1 ? Keys.Tab : Keys.Enter });
+                });
         }
 
         [Fact]
