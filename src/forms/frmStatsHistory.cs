@@ -24,7 +24,7 @@ namespace handBoard7.forms
         {
             sMode = mode;
             // Bound anew with the events recorded by now.
-            Bind(events, null, CAPTIONS);
+            Bind(events, CAPTIONS);
             ShowForm();
         }
 

@@ -16,14 +16,13 @@ namespace handBoard7.forms
 
         public frmStatsResults()
         {
-            Bind(results, "common/data/results.txt", CAPTIONS);
+            Bind(results, CAPTIONS);
         }
 
         public void ShowForm(string type, string caller)
         {
             sType = type;
-            if (type == "Results") Bind(results, "common/data/results.txt", CAPTIONS);
-            else Bind(fixtures, "common/data/fixtures.txt", CAPTIONS);
+            Bind(type == "Results" ? results : fixtures, CAPTIONS);
             ShowForm();
         }
 

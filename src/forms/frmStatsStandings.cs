@@ -9,7 +9,7 @@ namespace handBoard7.forms
         private const string FILE = "common/data/standings.txt";
         public frmStatsStandings()
         {
-            Bind(FileTable(FILE, "colLine", "colPath", "colTeam", "colP", "colW", "colD", "colL", "colDiff", "colPts"), FILE,
+            Bind(FileTable(FILE, "colLine", "colPath", "colTeam", "colP", "colW", "colD", "colL", "colDiff", "colPts"),
                 "#", "Logo", "Team", "P", "W", "D", "L", "Diff", "Pts");
         }
 

@@ -7,7 +7,7 @@ namespace handBoard7.forms
     {
         public frmStatsStats()
         {
-            Bind(FileTable("common/data/stats.txt", "colHome", "colStats", "colGuest"), "common/data/stats.txt", "Home", "Statistic", "Guest");
+            Bind(FileTable("common/data/stats.txt", "colHome", "colStats", "colGuest"), "Home", "Statistic", "Guest");
         }
 
         protected override void ShowTable()

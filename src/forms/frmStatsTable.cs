@@ -16,7 +16,6 @@ namespace handBoard7.forms
         protected readonly DataGridView dgv = new DataGridView { Dock = DockStyle.Fill };
         protected readonly FlowLayoutPanel pButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
         protected DataTable table;
-        private string sFile;
         private bool bSyncing;
 
         public frmStatsTable()
@@ -48,16 +47,16 @@ namespace handBoard7.forms
         }
 
         /// <summary>
-        /// Shows the table with these columns, read from its file (none keeps it in memory only),
-        /// the captions over the columns in order; a column past the captions is hidden.
+        /// Shows the table with these columns, read from the file it was made with (FileTable; a
+        /// NewTable is kept in memory only), the captions over the columns in order; a column past
+        /// the captions is hidden.
         /// </summary>
-        protected void Bind(DataTable data, string file, params string[] captions)
+        protected void Bind(DataTable data, params string[] captions)
         {
             Follow(false);
             table = data;
-            sFile = file;
-            if (sFile != null && table.Rows.Count == 0 && File.Exists(sFile))
-                foreach (string line in File.ReadAllLines(sFile).Where(l => l.Length > 0))
+            if (table.ExtendedProperties["file"] is string file && table.Rows.Count == 0 && File.Exists(file))
+                foreach (string line in File.ReadAllLines(file).Where(l => l.Length > 0))
                     table.Rows.Add(line.Split('\t').Take(table.Columns.Count).ToArray<object>());
             // Each form's tables have the same columns: the grid makes them once.
             if (dgv.Columns.Count == 0)
