@@ -280,7 +280,7 @@ namespace handBoard7.Tests
             {
                 cRun.UpdateXML("start.xml", "SETTINGS", "PERIOD", "P1Text", "H1");
                 cG.sPenaltyConfig = "120;2;60;1;0;0;#3";
-                cG.f_MAIN.ReloadMode();
+                Ui(() => cG.f_MAIN.ReloadMode());
                 Assert.Equal("H1", Ui(() => Field<Button>(panel, "btnPeriod01").Tag.ToString()));
                 Assert.True(Ui(() => Field<Button>(panel, "btnHomePenalty_01").Visible && Field<Button>(panel, "btnHomePenalty_01").Text == "1"));
                 Assert.False(Ui(() => Field<Button>(panel, "btnHomePenalty_02").Visible));
@@ -289,7 +289,7 @@ namespace handBoard7.Tests
             {
                 cRun.UpdateXML("start.xml", "SETTINGS", "PERIOD", "P1Text", "P1");
                 cG.sPenaltyConfig = config;
-                cG.f_MAIN.ReloadMode();
+                Ui(() => cG.f_MAIN.ReloadMode());
             }
         }
 
