@@ -111,6 +111,7 @@ namespace handBoard7
         private string _drawMode;
 
         private System.Threading.Timer _drawTimer;
+        private readonly object _drawLock = new object();
         private System.Threading.Timer _reconnectTimer;
 
         private string _snapshotPath;
@@ -155,14 +156,16 @@ namespace handBoard7
             _drawMode = mode;
             _currentFps = fps;
 
-            var media = new Media(_libVLC, streamUrl, FromType.FromLocation);
-            _mediaPlayer.Play(media);
+            // The player keeps its own hold on the media, so this one is released after Play.
+            using (var media = new Media(_libVLC, streamUrl, FromType.FromLocation)) _mediaPlayer.Play(media);
             IsPlaying = true;
 
             // The callback runs on a thread-pool thread. Due time 0 draws at once, and 25 fps
-            // gives a period of 40 ms.
+            // gives a period of 40 ms. A tick that comes while the last pass still uses the
+            // snapshot file is skipped.
             _drawTimer = new System.Threading.Timer(_ =>
             {
+                if (!System.Threading.Monitor.TryEnter(_drawLock)) return;
                 try
                 {
                     if (!IsPlaying || _panel == null || !_mediaPlayer.IsPlaying) return;
@@ -183,6 +186,10 @@ namespace handBoard7
                 catch (Exception ex)
                 {
                     Console.WriteLine("[ERROR] Snapshot draw failed: " + ex.Message);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(_drawLock);
                 }
             }, null, 0, (int)(1000 / fps));
         }

@@ -241,10 +241,10 @@ namespace handBoard7
                 // iMode
                 cG.iMode = int.TryParse(xmlStart.Element("SETTINGS")?.Element("BOARD")?.Element("Mode")?.Value, out int iMode) ? iMode : 0;
 
-                // iTO and bTO are read from the same "Mode" element as iMode. The fallbacks 60 and
-                // true apply whenever that text is not an int or not a bool.
-                cG.iTO = int.TryParse(xmlStart.Element("SETTINGS")?.Element("BOARD")?.Element("Mode")?.Value, out int iTO) ? iTO : 60;
-                cG.bTO = bool.TryParse(xmlStart.Element("SETTINGS")?.Element("BOARD")?.Element("Mode")?.Value, out bool bTO) ? bTO : true;
+                // iTO and bTO are the timeout length and switch that frmTimeSet saves under PERIOD.
+                // The fallbacks 60 and true apply whenever that text is not an int or not a bool.
+                cG.iTO = int.TryParse(xmlStart.Element("SETTINGS")?.Element("PERIOD")?.Element("Timeout")?.Value, out int iTO) ? iTO : 60;
+                cG.bTO = bool.TryParse(xmlStart.Element("SETTINGS")?.Element("PERIOD")?.Element("UseTimeout")?.Value, out bool bTO) ? bTO : true;
                 string sPenaltyConfig = cG.sPenaltyConfig;
                 // Reset here so a value kept from an earlier call never survives when the config
                 // cannot be parsed.

@@ -151,7 +151,7 @@ namespace handBoard7
                             {
                                 sROWType = "min";
                             }
-                            sROW += "<td class='pos_eventHomeMin " + sROWType + "'><span class='txt_eventHomeMin'>" + column.Value.ToString() + "</span></td>";
+                            sROW += "<td class='pos_eventHomeMin " + sROWType + "'><span class='txt_eventHomeMin'>" + column.Value?.ToString() + "</span></td>";
                             break;
 
                         case "C6":
@@ -170,7 +170,7 @@ namespace handBoard7
                             {
                                 sROWType = "min";
                             }
-                            sROW += "<td class='pos_eventGuestMin " + sROWType + "'><span class='txt_eventGuestMin'>" + column.Value.ToString() + "</span></td>";
+                            sROW += "<td class='pos_eventGuestMin " + sROWType + "'><span class='txt_eventGuestMin'>" + column.Value?.ToString() + "</span></td>";
                             break;
 
                         case "colInfo02":

@@ -265,10 +265,10 @@ namespace handBoard7
         document.getElementById('txt_scoreHome').innerText = '{f_CPanel.tbScoreHome.Text}';
         document.getElementById('txt_scoreGuest').innerText = '{f_CPanel.tbScoreGuest.Text}';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
-        document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_nameHome').innerText = '{JsText(f_CPanel.tbNameHome.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{JsText(f_CPanel.tbNameGuest.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_extraText01').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra01.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_extraText02').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra02.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_chronometer').innerText = '{chronometerText}';
         document.getElementById('pos_penaltyPlayersHome').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyHomeHTML())};
         document.getElementById('pos_penaltyPlayersGuest').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyGuestHTML())}
@@ -284,10 +284,10 @@ namespace handBoard7
         document.getElementById('txt_scoreHome').innerText = '{f_CPanel.tbScoreHome.Text + cG.sScoreSeperator + f_CPanel.tbScoreGuest.Text}';
         document.getElementById('txt_scoreGuest').innerText = '';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
-        document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_nameHome').innerText = '{JsText(f_CPanel.tbNameHome.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{JsText(f_CPanel.tbNameGuest.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_extraText01').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra01.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_extraText02').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra02.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('pos_penaltyPlayersHome').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyHomeHTML())};
         document.getElementById('pos_penaltyPlayersGuest').innerHTML = {JsonSerializer.Serialize(f_CPanel.GetPenaltyGuestHTML())};
         document.getElementById('txt_chronometer').innerText = '{chronometerText}'
@@ -350,8 +350,8 @@ namespace handBoard7
                             script = $@"
                                     document.getElementById('txt_scoreHome').innerText = '{f_CPanel.tbScoreHome.Text}';
                                     document.getElementById('txt_scoreGuest').innerText = '{f_CPanel.tbScoreGuest.Text}';
-                                    document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-                                    document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+                                    document.getElementById('txt_nameHome').innerText = '{JsText(f_CPanel.tbNameHome.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+                                    document.getElementById('txt_nameGuest').innerText = '{JsText(f_CPanel.tbNameGuest.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
                                     document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
                                     document.getElementById('txt_chronometer').innerText = '{chronometerText}'
                                     ";
@@ -443,10 +443,10 @@ namespace handBoard7
         document.getElementById('txt_faulHome').innerText = '{f_CPanel.tbFaultHome.Text}';
         document.getElementById('txt_faulGuest').innerText = '{f_CPanel.tbFaultGuest.Text}';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
-        document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_nameHome').innerText = '{JsText(f_CPanel.tbNameHome.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{JsText(f_CPanel.tbNameGuest.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_extraText01').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra01.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_extraText02').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra02.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_chronometer').innerText = '{f_CPanel.tbChronometer.Text}'
         ";
             }
@@ -459,10 +459,10 @@ namespace handBoard7
         document.getElementById('txt_faulHome').innerText = '{f_CPanel.tbFaultHome.Text}';
         document.getElementById('txt_faulGuest').innerText = '{f_CPanel.tbFaultGuest.Text}';
         document.getElementById('txt_timeoutTime').innerText = '{f_CPanel.GetTimeOutTime()}';
-        document.getElementById('txt_nameHome').innerText = '{f_CPanel.tbNameHome.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_nameGuest').innerText = '{f_CPanel.tbNameGuest.Text.Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
-        document.getElementById('txt_extraText01').innerText = '{ConvertDT(f_CPanel.tbExtra01.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
-        document.getElementById('txt_extraText02').innerText = '{ConvertDT(f_CPanel.tbExtra02.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_nameHome').innerText = '{JsText(f_CPanel.tbNameHome.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_nameGuest').innerText = '{JsText(f_CPanel.tbNameGuest.Text).Replace("\r\n", "\\n").Replace("\n", "\\n")}\n';
+        document.getElementById('txt_extraText01').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra01.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
+        document.getElementById('txt_extraText02').innerText = '{JsText(ConvertDT(f_CPanel.tbExtra02.Text)).Replace("\r\n", "\\n").Replace("\n", "\\n")}';
         document.getElementById('txt_chronometer').innerText = '{f_CPanel.tbChronometer.Text}'
         ";
             }
@@ -528,6 +528,12 @@ namespace handBoard7
         /// current culture, [T] is HH:mm:ss, and n keeps only the first n characters. For example,
         /// at 14:07:32 "[T5]" gives "14:07". An n larger than the text returns the whole text.
         /// </summary>
+        /// <summary>
+        /// Text for a quoted JavaScript literal: its backslashes and apostrophes are escaped, so
+        /// they cannot end the literal.
+        /// </summary>
+        private static string JsText(string text) => text.Replace("\\", "\\\\").Replace("'", "\\'");
+
         public static string ConvertDT(string input)
         {
             // Date and time are read once per call, so every token in one input shows the same

@@ -526,9 +526,9 @@ namespace handBoard7 {
                                                  workingArea.Bottom - this.Height);
                } else { //Maximize Screen
                   Rectangle workingArea = Screen.GetWorkingArea(this);
-                  this.Height = workingArea.Bottom;
+                  this.Height = workingArea.Height;
                   this.Width = 640;
-                  this.Location = new Point(workingArea.Right - this.Width, 0);
+                  this.Location = new Point(workingArea.Right - this.Width, workingArea.Top);
                }
                break;
             // Toggles on Width > 640. With a 1920x1040 working area at origin, this gives 1920x480

@@ -50,15 +50,22 @@ namespace handBoard7.Tests
         {
             XDocument doc = XDocument.Load("start.xml");
             doc.Root.Element("BOARD").Element("Width").Value = "800";
+            doc.Root.Element("PERIOD").Element("Timeout").Value = "45";
+            doc.Root.Element("PERIOD").Element("UseTimeout").Value = "false";
             doc.Save("start.xml");
             try
             {
                 Program.LoadInitValues();
                 Assert.Equal(800, cG.iWidth);
+                // The timeout comes from PERIOD, whatever the game Mode (0) is.
+                Assert.Equal(45, cG.iTO);
+                Assert.False(cG.bTO);
             }
             finally
             {
                 doc.Root.Element("BOARD").Element("Width").Value = "1000";
+                doc.Root.Element("PERIOD").Element("Timeout").Value = "60";
+                doc.Root.Element("PERIOD").Element("UseTimeout").Value = "true";
                 doc.Save("start.xml");
                 Program.LoadInitValues();
             }
@@ -71,6 +78,9 @@ namespace handBoard7.Tests
             Click(panel, "picUpGuest_Click");
             Assert.Equal("1", Ui(() => panel.tbScoreGuest.Text));
             Assert.True(BoardReceives("txt_nameHome').innerText = 'HOME FC\\n'", "txt_nameGuest').innerText = 'GUEST FC\\n'", "txt_scoreGuest').innerText = '1'"));
+            // An apostrophe or a backslash in a name stays inside the script's quoted text.
+            Ui(() => panel.tbNameHome.Text = "O'NEIL \\ FC");
+            Assert.True(BoardReceives("txt_nameHome').innerText = 'O\\'NEIL \\\\ FC\\n'"));
         }
 
         [Fact]

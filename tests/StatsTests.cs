@@ -160,6 +160,11 @@ namespace handBoard7.Tests
             Assert.Equal("10 Home Back", Ui(() => Field<DataGridView>(history, "dgv").Rows[0].Cells[0].Value));
             Show(history);
             OnBoard("History", "10 Home Back");
+            // The timeline the tab takes, open on its own meanwhile, comes back into the panel.
+            var first = Ui(() => Application.OpenForms.OfType<frmStatsHistory>().First());
+            Ui(() => { first.Parent = null; first.TopLevel = true; first.Show(); });
+            Tab<frmStatsHistory>("btnMenu00");
+            Assert.Same(Field<Panel>(stats, "pFrame"), Ui(() => first.Parent));
         }
 
         /// <summary>Types the values into the grid's empty row, a Tab after each, Enter after the last.</summary>

@@ -287,6 +287,9 @@ namespace handBoard7.forms
             }
             else
             {
+                // A sender that is there but no longer running goes, with its status timer.
+                StopNDITimer();
+                cNDI?.Dispose();
                 // The capture rectangle is taken from cG.iLeft, cG.iTop, cG.iWidth and cG.iHeight
                 // at the moment of the click; moving or resizing the board later does not change a
                 // sender that is already running.

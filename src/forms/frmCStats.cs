@@ -138,6 +138,8 @@ namespace handBoard7.forms
                     frmStatsHistory f_SHistory1 = Application.OpenForms.OfType<frmStatsHistory>().FirstOrDefault();
                     if (f_SHistory1 != null)
                     {
+                        // One open on its own stops being top-level before it joins the panel.
+                        f_SHistory1.TopLevel = false;
                         f_SHistory1.ShowForm("St");
                         f_SHistory1.Width = this.pFrame.Width;
                         f_SHistory1.Height = this.pFrame.Height;

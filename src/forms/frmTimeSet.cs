@@ -113,7 +113,7 @@ namespace handBoard7.forms
                     {
                         cG.iPlayersInPenaltyMax = playersMaxValue;
                         // This applies only when PenaltyConfig did not supply a seventh part.
-                        if (string.IsNullOrWhiteSpace(tbPen04.Text)) tbPen04.Text = (playersMaxValue + 1).ToString();
+                        if (string.IsNullOrWhiteSpace(tbPen04.Text) || (penaltyConfigValue?.Split(';').Length ?? 0) < 7) tbPen04.Text = (playersMaxValue + 1).ToString();
                     }
                 }
 
@@ -449,7 +449,8 @@ namespace handBoard7.forms
             }
             cG.sPenaltyConfig = penaltyInput;
 
-            var xmlNavigator = XDocument.Load("start.xml");
+            // A start.xml gone since the start is made anew with the two sections written here.
+            var xmlNavigator = System.IO.File.Exists("start.xml") ? XDocument.Load("start.xml") : new XDocument(new XElement("SETTINGS", new XElement("BOARD"), new XElement("PERIOD")));
 
             // SetElementValue creates missing child elements, but only inside an existing BOARD or
             // PERIOD section. If a section is absent, its values are not written.

@@ -349,8 +349,7 @@ namespace handBoard7.forms
         private void dgv_SelectionChanged(object sender, EventArgs e)
         {
             // Setting CurrentCell re-raises SelectionChanged, so the inner call runs for column 1
-            // before this one resumes. The args still carry the column captured before the
-            // redirect.
+            // before this one resumes. The args then carry the value column the cell moved to.
             if (dgv.CurrentCell != null)
             {
                 int r = dgv.CurrentCell.RowIndex;
@@ -358,6 +357,7 @@ namespace handBoard7.forms
                 if (dgv.CurrentCell.ColumnIndex == 0)
                 {
                     dgv.CurrentCell = dgv[1, r];
+                    c = 1;
                 }
                 DataGridViewCellEventArgs args = new DataGridViewCellEventArgs(c, r);
                 dgv_CellClick(sender, args);

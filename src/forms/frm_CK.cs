@@ -81,7 +81,7 @@ namespace handBoard7.forms
                 btnHide04.Left = btnTab04.Left + btnTab04.Width + 6;
                 btnHide05.Left = btnTab05.Left + btnTab05.Width + 6;
                 btnHide06.Left = btnTab06.Left + btnTab06.Width + 6;
-                btnHide07.Left = btnTab06.Left + btnTab07.Width + 6;
+                btnHide07.Left = btnTab07.Left + btnTab07.Width + 6;
             }
             // Menu buttons are laid out after any truncation, even when lang.xml is missing. Each
             // Left uses the previous button's already updated Left, so these lines must run in
@@ -418,6 +418,7 @@ namespace handBoard7.forms
                     }
                     else
                     {
+                        _f_StatsHistory.TopLevel = false;
                         _f_StatsHistory.ShowForm("CK");
                         _f_StatsHistory.Width = cG.f_MAIN.GetWorkArea().Width;
                         _f_StatsHistory.Height = cG.f_MAIN.GetWorkArea().Height;
