@@ -34,7 +34,7 @@ namespace handBoard7
         /// Resets every menu button to the unselected colour before the clicked one is highlighted
         /// with (37, 37, 37).
         /// </summary>
-        private void MenusForestGreen()
+        private void MenusOlive()
         {
             btnMenu00.BackColor = Color.Olive;
             btnMenu01.BackColor = Color.Olive;
@@ -714,7 +714,7 @@ namespace handBoard7
         {
             // Menu clicks are ignored while the downloads window is open.
             if (cG.bDownloadsOpen) return;
-            MenusForestGreen();
+            MenusOlive();
             if (mediaSource == "frmInfoShowPic") MainDisplayShow();
             btnMenu03.BackColor = Color.FromArgb(37, 37, 37);
 
@@ -747,7 +747,7 @@ namespace handBoard7
         {
             Form form = null;
 
-            MenusForestGreen();
+            MenusOlive();
             if (mediaSource == "frmInfoShowPic") MainDisplayShow();
 
             btnMenu04.BackColor = Color.FromArgb(37, 37, 37);

@@ -636,7 +636,7 @@ namespace handBoard7 {
             f_BoardAd.WindowState = FormWindowState.Normal;
          }
       }
-      public void Show04(string sCaption, bool bVisible) {
+      public void ShowMenu04(string sCaption, bool bVisible) {
          btnMenu04.Text = sCaption;
          btnMenu04.Visible = bVisible;
       }
@@ -653,7 +653,7 @@ namespace handBoard7 {
          } else this.btnPlayer01_Click(null, null);
       }
       private void btnMenu00_Click(object sender, EventArgs e) {
-         MenusForestGreen();
+         MenusOlive();
          this.btnMenu00.BackColor = Color.FromArgb(37, 37, 37);
          if (bRemoveObjectRedBorder) ReWriteHTML(null, null);
          MainDisplayShow();
@@ -677,7 +677,7 @@ namespace handBoard7 {
          }
       }
       private void btnPlayer01_Click(object sender, EventArgs e) {
-         MenusForestGreen();
+         MenusOlive();
          if (mediaSource == "frmInfoShowPic") MainDisplayShow();
          this.btnMenu01.BackColor = System.Drawing.Color.Navy;
          var existingForm = Application.OpenForms.OfType<forms.frmCMediaPlayer>().FirstOrDefault();
@@ -701,7 +701,7 @@ namespace handBoard7 {
          }
       }
       private void btnMenu02_Click(object sender, EventArgs e) {
-         MenusForestGreen();
+         MenusOlive();
          if (mediaSource == "frmInfoShowPic") MainDisplayShow();
          this.btnMenu02.BackColor = Color.FromArgb(37, 37, 37);
          var existingForm = Application.OpenForms.OfType<forms.frmCInfo>().FirstOrDefault();
@@ -722,7 +722,7 @@ namespace handBoard7 {
          }
       }
       private void btnMenu05_Click(object sender, EventArgs e) {
-         MenusForestGreen();
+         MenusOlive();
          if (mediaSource == "frmInfoShowPic") MainDisplayShow();
          this.btnMenu05.BackColor = Color.FromArgb(37, 37, 37);
          var existingForm = Application.OpenForms.OfType<forms.frmCSettings>().FirstOrDefault();

@@ -48,7 +48,7 @@ namespace handBoard7.Tests
                     Click(panel, "PeriodSelect", "btnPeriod05");
                     System.Threading.Thread.Sleep(1200);
                     cG.f_MAIN.MatchClick();
-                    Ui(() => cG.f_MAIN.Show04("CK", true));
+                    Ui(() => cG.f_MAIN.ShowMenu04("CK", true));
                     Click(cG.f_MAIN, "btnMenu04_Click", "btnMenu04");
                 }
                 else cG.f_MAIN.RemoteClick("click", "st");

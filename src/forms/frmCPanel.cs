@@ -524,7 +524,7 @@ namespace handBoard7.forms
                     btnType01.ForeColor = Color.LawnGreen;
                     cRun.CopyCurrent("common/vizrt/current", "common/vizrt/storage/@BOARD".Replace("@BOARD", cG.sDisplayType), false);
                     cRun.SetCurrentDesign();
-                    cG.f_MAIN.Show04("St", false);
+                    cG.f_MAIN.ShowMenu04("St", false);
                     break;
 
                 case "btnType02":
@@ -538,7 +538,7 @@ namespace handBoard7.forms
                     // page. A missing page file loads "about:blank".
                     ssURL = cG.sDisplayType == "Sp" && cRun.ReadXML("start.xml", "SETTINGS", "Sp", "Start") == "Scroll" ? cRun.GetFullPath("common/vizrt/current/Sp_ScrollText.html") : cRun.GetFullPath("common/vizrt/current/Sp_SlideImg.html");
                     cG.f_MAIN.LoadPageSp(File.Exists(ssURL) ? ssURL : "about:blank");
-                    cG.f_MAIN.Show04("Sp", true);
+                    cG.f_MAIN.ShowMenu04("Sp", true);
                     break;
 
                 case "btnType03":
@@ -589,7 +589,7 @@ namespace handBoard7.forms
                                 break;
                         }
                     }
-                    cG.f_MAIN.Show04("Ad", true);
+                    cG.f_MAIN.ShowMenu04("Ad", true);
                     break;
 
                 case "btnType04":
@@ -599,7 +599,7 @@ namespace handBoard7.forms
                     cRun.CopyCurrent("common/vizrt/current",
                         ("common/vizrt/storage/@BOARD").Replace("@BOARD", cG.sDisplayType + "/" + cRun.ReadXML("start.xml", "SETTINGS", "CURRENT", "CK")), false);
                     cRun.SetCurrentDesign();
-                    cG.f_MAIN.Show04("CK", true);
+                    cG.f_MAIN.ShowMenu04("CK", true);
                     break;
             }
             cRun.RedrawBoard();
