@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using cl = handBoard7.forms;
 using Color = System.Drawing.Color;
 using Timer = System.Windows.Forms.Timer;
 
@@ -720,7 +719,7 @@ namespace handBoard7
 
             // An already open stats form is reused and resized to the work area instead of being
             // added again.
-            cl.frmCStats existingForm = Application.OpenForms.OfType<cl.frmCStats>().FirstOrDefault();
+            forms.frmCStats existingForm = Application.OpenForms.OfType<forms.frmCStats>().FirstOrDefault();
             if (existingForm != null)
             {
                 existingForm.Activate();
@@ -758,7 +757,7 @@ namespace handBoard7
             switch (text)
             {
                 case "Ad":
-                    form = Application.OpenForms.OfType<cl.frm_Ad>().FirstOrDefault();
+                    form = Application.OpenForms.OfType<forms.frm_Ad>().FirstOrDefault();
                     if (form != null)
                     {
                         form.Activate();
@@ -777,7 +776,7 @@ namespace handBoard7
                     }
                     break;
                 case "Sp":
-                    form = Application.OpenForms.OfType<cl.frm_Sp>().FirstOrDefault();
+                    form = Application.OpenForms.OfType<forms.frm_Sp>().FirstOrDefault();
                     if (form != null)
                     {
                         form.Activate();
@@ -796,7 +795,7 @@ namespace handBoard7
                     }
                     break;
                 case "CK":
-                    form = Application.OpenForms.OfType<cl.frm_CK>().FirstOrDefault();
+                    form = Application.OpenForms.OfType<forms.frm_CK>().FirstOrDefault();
                     if (form != null)
                     {
                         form.Activate();
@@ -861,7 +860,7 @@ namespace handBoard7
 
         public void ShowAI()
         {
-            cl.frmAI existingForm = Application.OpenForms.OfType<cl.frmAI>().FirstOrDefault();
+            forms.frmAI existingForm = Application.OpenForms.OfType<forms.frmAI>().FirstOrDefault();
             if (existingForm != null)
             {
                 // Form açıksa, tekrar açma. Sadece aktive et.
